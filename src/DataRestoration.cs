@@ -99,21 +99,21 @@ namespace Jalvinor.TRM
             for (int i = 0; i < zip.EntryFileNames.Count; i++)
             {
                 if (!chkJobsOnly.Checked)
-                    lstFiles.Items.Add(zip.EntryFileNames[i], true);
+                    lstFiles.Items.Add(zip[i].FileName, true);
                 else
                 {
                     // The job name is the text before the first ".job", ignoring case. A name that
                     // starts with ".job" (position 0) is skipped.
-                    int iPos = zip.EntryFileNames[i].ToLower().IndexOf(".job");
+                    int iPos = zip[i].FileName.ToLower().IndexOf(".job");
                     if (iPos > 0)
                     {
-                        string sJob = zip.EntryFileNames[i].ToLower().Substring(0, iPos);
+                        string sJob = zip[i].FileName.ToLower().Substring(0, iPos);
                         // Several entries that share a job stem are listed once, under the casing
                         // of the first one seen.
                         if (!lsJobs.Contains(sJob))
                         {
                             lsJobs.Add(sJob);
-                            lstFiles.Items.Add(zip.EntryFileNames[i].Substring(0, iPos), true);
+                            lstFiles.Items.Add(zip[i].FileName.Substring(0, iPos), true);
                         }
                     }
                 }
@@ -128,7 +128,7 @@ namespace Jalvinor.TRM
             try
             {
                 if (mbExtractAll)
-                    zip.ExtractAll(txtPath.Text, false);
+                    zip.ExtractAll(txtPath.Text, ExtractExistingFileAction.Throw);
                 else
                 {
                     if (chkJobsOnly.Checked)
@@ -143,9 +143,9 @@ namespace Jalvinor.TRM
                             {
                                 // The break adds each entry only once, even when it matches
                                 // several checked jobs.
-                                if (zip.Entries[i].FileName.ToLower().StartsWith(s.ToLower()))
+                                if (zip[i].FileName.ToLower().StartsWith(s.ToLower()))
                                 {
-                                    lsJobs.Add(zip.Entries[i].FileName);
+                                    lsJobs.Add(zip[i].FileName);
                                     break;
                                 }
                             }
@@ -156,7 +156,7 @@ namespace Jalvinor.TRM
                         foreach (string s in lsJobs)
                         {
                             mfCurrentEntry = mfCurrentEntry + 1;
-                            zip.Extract(s, txtPath.Text);
+                            zip[s].Extract(txtPath.Text);
                         }
                     }
                     else
@@ -166,7 +166,7 @@ namespace Jalvinor.TRM
                         foreach (string s in lstFiles.CheckedItems)
                         {
                             mfCurrentEntry = mfCurrentEntry + 1;
-                            zip.Extract(s, txtPath.Text);
+                            zip[s].Extract(txtPath.Text);
                         }
                     }
                 }

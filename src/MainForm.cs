@@ -69,12 +69,12 @@ namespace Jalvinor.TRM
         private System.Windows.Forms.ToolStripMenuItem editFileInfoToolStripMenuItem;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl6;
         private System.Windows.Forms.Panel MainPnl;
-        private Jalvinor.Windows.Controls.AFLButtonCtl aflLastReportButton;
-        private Jalvinor.Windows.Controls.AFLButtonCtl aflOTDRTraceBatchEditorButton;
-        private Jalvinor.Windows.Controls.AFLButtonCtl aflOLTSViewerButton;
-        private Jalvinor.Windows.Controls.AFLButtonCtl aflOTDRTraceViewerButton;
-        private Jalvinor.Windows.Controls.AFLButtonCtl aflReportWizardButton;
-        private Jalvinor.Windows.Controls.AFLButtonCtl aflViewResultsButton;
+        private Jalvinor.Windows.Controls.LANLADORButtonCtl lanladorLastReportButton;
+        private Jalvinor.Windows.Controls.LANLADORButtonCtl lanladorOTDRTraceBatchEditorButton;
+        private Jalvinor.Windows.Controls.LANLADORButtonCtl lanladorOLTSViewerButton;
+        private Jalvinor.Windows.Controls.LANLADORButtonCtl lanladorOTDRTraceViewerButton;
+        private Jalvinor.Windows.Controls.LANLADORButtonCtl lanladorReportWizardButton;
+        private Jalvinor.Windows.Controls.LANLADORButtonCtl lanladorViewResultsButton;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl3;
         private Jalvinor.TRM.TraceView.Controls.BatchEdit batchEdit1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
@@ -110,6 +110,7 @@ namespace Jalvinor.TRM
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
         private System.Windows.Forms.ToolStripMenuItem withOverlayToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sideBySide1ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem sideBySide2ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem singleToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem editFiberUnderTestToolStripMenuItem;

@@ -1,0 +1,13 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+[assembly: AssemblyTitle("TRM")]
+[assembly: AssemblyDescription("Test results manager for fibre-optic test results")]
+[assembly: AssemblyCompany("Jalvinor")]
+[assembly: AssemblyProduct("TRM")]
+[assembly: AssemblyCopyright("Copyright © Jalvinor")]
+[assembly: ComVisible(false)]
+[assembly: AssemblyVersion("3.1.0.0")]
+[assembly: AssemblyFileVersion("3.1.0.0")]
+[assembly: InternalsVisibleTo("TRM.Tests")]

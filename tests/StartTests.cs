@@ -1,0 +1,69 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Jalvinor.CF;
+using Jalvinor.TRM.AppSettings;
+using Jalvinor.TRM.License.Wizard;
+using Xunit;
+
+namespace Jalvinor.TRM.Tests
+{
+	public class StartTests
+	{
+		[Fact]
+		public void StartOffersSamplesThenLicenceWizardRefusesAndEndsWithoutMainWindow()
+		{
+			TestEnv.Reset();
+			List<string> seen = new List<string>();
+			string refusal = null;
+			Ui.Run(() =>
+			{
+				using (Modal.Answer(form =>
+				{
+					seen.Add(form.GetType().Name);
+					if (form is TRMLicenseWizardForm)
+					{
+						if (refusal == null)
+						{
+							Modal.All<TextBox>(form).Single().Text = "/tmp/any.lic";
+							Modal.Click(form, "Activate");
+							return false;
+						}
+						Modal.Click(form, "Close");
+						return true;
+					}
+					if (seen.Contains("TRMLicenseWizardForm"))
+						refusal = Modal.Text(form);
+					Modal.Click(form, seen.Contains("TRMLicenseWizardForm") ? "OK" : "No");
+					return true;
+				}))
+				{
+					typeof(MainForm).Assembly.GetType("Jalvinor.TRM.Program")
+						.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+				}
+			});
+
+			Assert.Equal("MessageBoxForm", seen[0]);
+			Assert.Equal("TRMLicenseWizardForm", seen[1]);
+			Assert.Contains("could not be activated", refusal);
+			Assert.DoesNotContain("MainForm", seen);
+			Assert.Equal(Application.ProductVersion, SettingsBase.GetItem("Samples Version Copied"));
+		}
+
+		[Fact]
+		public void SettingsRoundTripThroughTheStore()
+		{
+			TestEnv.Reset();
+			SettingsBase.SetItem("LastPath", "/data/results/");
+			Microsoft.Win32.Registry.CurrentUser.Close();
+
+			Assert.Equal("/data/results/", SettingsBase.GetItem("LastPath"));
+			Assert.Equal("", SettingsBase.GetItem("NoSuchKey"));
+			Assert.Equal("fallback", SettingsBase.GetItem("NoSuchKey", "fallback"));
+			Assert.Equal(DistanceUnitTypes.Meters, TRMRegistry.DistanceUnits);
+			TRMRegistry.DistanceUnits = DistanceUnitTypes.Kilofeet;
+			Assert.Equal(DistanceUnitTypes.Kilofeet, TRMRegistry.DistanceUnits);
+		}
+	}
+}
