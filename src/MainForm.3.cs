@@ -138,7 +138,7 @@ namespace Jalvinor.TRM {
 		private void compressDirectory(string sPath,string sSaveAs) {
             try {
                 ZipFile zip = new ZipFile();
-                int i = sPath.LastIndexOf("\\");
+                int i = sPath.LastIndexOf(Path.DirectorySeparatorChar);
                 if (i > 2 && i < sPath.Length - 1) {
                     string s = sPath.Substring(i + 1);
                     zip.AddDirectory(sPath,s);
@@ -161,7 +161,7 @@ namespace Jalvinor.TRM {
                     zip.Comment = "(" + System.DateTime.Now.ToShortDateString() + " " + System.DateTime.Now.ToShortTimeString() + ") " + dlg.Description;
                     for(int i = 0; i < lDirectories.Count; i++) {
                         string sPath = lDirectories[i];
-                        int k = sPath.LastIndexOf("\\");
+                        int k = sPath.LastIndexOf(Path.DirectorySeparatorChar);
                         if (k > 2 && k < sPath.Length - 1) {
                             string s = sPath.Substring(k + 1);
                             zip.AddDirectory(sPath,s);

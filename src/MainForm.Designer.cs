@@ -109,6 +109,7 @@ namespace Jalvinor.TRM
             this.printTraceReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.withOverlayToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.singleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.sideBySide1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.sideBySide2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -556,6 +557,7 @@ namespace Jalvinor.TRM
             this.printTraceReportToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.withOverlayToolStripMenuItem,
             this.singleToolStripMenuItem,
+            this.sideBySide1ToolStripMenuItem,
             this.sideBySide2ToolStripMenuItem});
             this.printTraceReportToolStripMenuItem.Name = "printTraceReportToolStripMenuItem";
             resources.ApplyResources(this.printTraceReportToolStripMenuItem, "printTraceReportToolStripMenuItem");
@@ -571,6 +573,12 @@ namespace Jalvinor.TRM
             this.singleToolStripMenuItem.Name = "singleToolStripMenuItem";
             resources.ApplyResources(this.singleToolStripMenuItem, "singleToolStripMenuItem");
             this.singleToolStripMenuItem.Click += new System.EventHandler(this.singleToolStripMenuItem_Click);
+            // 
+            // sideBySide1ToolStripMenuItem
+            // 
+            this.sideBySide1ToolStripMenuItem.Name = "sideBySide1ToolStripMenuItem";
+            resources.ApplyResources(this.sideBySide1ToolStripMenuItem, "sideBySide1ToolStripMenuItem");
+            this.sideBySide1ToolStripMenuItem.Click += new System.EventHandler(this.sideBySide1ToolStripMenuItem_Click);
             // 
             // sideBySide2ToolStripMenuItem
             // 
