@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -49,6 +51,40 @@ namespace Jalvinor.TRM.Tests
 			Assert.Contains("could not be activated", refusal);
 			Assert.DoesNotContain("MainForm", seen);
 			Assert.NotEqual("", SettingsBase.GetItem("Samples Version Copied"));
+		}
+
+		[Fact]
+		public void FirstStartYesCopiesSampleDataAndStoresItAsLastPath()
+		{
+			TestEnv.Reset();
+			// Program.Main copies "Sample Data" from beside the running executable, here the test host.
+			string source = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Sample Data");
+			string target = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Jalvinor Sample Data");
+			string sample = Path.Combine("Sample Job.job", "Site A_Site B.rte", "Cable 1.cbl", "Cable 1.atd");
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(source, sample)));
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sample Data", sample), Path.Combine(source, sample), true);
+			try
+			{
+				Ui.Run(() =>
+				{
+					using (Modal.Answer(form =>
+					{
+						Modal.Click(form, form is TRMLicenseWizardForm ? "Close" : form.Text == "Browse For Folder" ? "OK" : "Yes");
+						return true;
+					}))
+					{
+						typeof(MainForm).Assembly.GetType("Jalvinor.TRM.Program")
+							.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+					}
+				});
+			}
+			finally
+			{
+				Directory.Delete(source, true);
+			}
+
+			Assert.Equal(target + @"\", SettingsBase.GetItem("LastPath"));
+			Assert.True(File.Exists(Path.Combine(target, sample)));
 		}
 
 		[Fact]

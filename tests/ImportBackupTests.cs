@@ -1,0 +1,300 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Ionic.Zip;
+using Jalvinor.CF.Settings;
+using Jalvinor.CF.TestData;
+using Jalvinor.TRM.AppSettings;
+using Jalvinor.TRM.DataDownload.Wizard;
+using Jalvinor.TRM.DataSelection;
+using Jalvinor.TRM.Properties;
+using Xunit;
+
+namespace Jalvinor.TRM.Tests
+{
+	/// <summary>
+	/// File menu: import from a tester, backup, restore and export of jobs. Backups go to
+	/// "My Documents/TRM Backups" (under Mono: $HOME/TRM Backups); the tests remove what they add there.
+	/// </summary>
+	public class ImportBackupTests
+	{
+		private static readonly string mBackups = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TRM Backups");
+
+		/// <summary>Makes folder/name.job/A_B.rte/C1.cbl holding one trace; returns the job folder.</summary>
+		private static string MakeJob(string folder, string name)
+		{
+			string job = Path.Combine(folder, name + ".job");
+			SorTestFiles.Write(Path.Combine(job, "A_B.rte", "C1.cbl", "A-B-C1_001_1550.sor"));
+			return job;
+		}
+
+		/// <summary>A fresh settings store and a results folder with the given jobs, stored as LastPath.</summary>
+		private static string Setup(out string results, params string[] jobs)
+		{
+			string root = TestEnv.Reset();
+			results = Path.Combine(root, "results");
+			Directory.CreateDirectory(results);
+			foreach (string job in jobs)
+				MakeJob(results, job);
+			SettingsStore.Set("LastPath", results + "\\");
+			return root;
+		}
+
+		private static TreeNode Node(TreeNodeCollection nodes, string path)
+		{
+			foreach (TreeNode node in nodes)
+			{
+				if (((TreeItem)node.Tag).Filename == path) return node;
+				TreeNode found = Node(node.Nodes, path);
+				if (found != null) return found;
+			}
+			return null;
+		}
+
+		/// <summary>Opens MainForm, clicks the File menu item while handler answers the dialogs, and closes it.</summary>
+		private static void Menu(string item, Func<MainForm, Form, bool> handler)
+		{
+			Ui.Run(() =>
+			{
+				MainForm form = TestEnv.NewMainForm();
+				try
+				{
+					using (Modal.Answer(f => handler(form, f)))
+					{
+						Priv.Get<ToolStripMenuItem>(form, item).PerformClick();
+						Ui.Pump(200);
+					}
+				}
+				finally
+				{
+					form.Dispose();
+				}
+			});
+		}
+
+		private static List<string> Entries(string archive)
+		{
+			using (ZipFile zip = ZipFile.Read(archive))
+				return zip.Entries.Select(e => e.FileName).ToList();
+		}
+
+		private static string[] Archives()
+		{
+			return Directory.Exists(mBackups) ? Directory.GetFiles(mBackups, "*.afz") : new string[0];
+		}
+
+		private static void RemoveArchives(string[] keep)
+		{
+			foreach (string archive in Archives().Except(keep))
+				File.Delete(archive);
+			if (Directory.Exists(mBackups) && Directory.GetFileSystemEntries(mBackups).Length == 0)
+				Directory.Delete(mBackups);
+		}
+
+		[Fact]
+		public void ImportCopiesCheckedJobsAndTracesFromTesterDriveAndOpensExplorerOnFirstJob()
+		{
+			string results;
+			string root = Setup(out results);
+			string media = Path.Combine(root, "media");
+			string tester = Path.Combine(media, "TESTER", "RESULTS", "TRACES");
+			MakeJob(tester, "Job A");
+			MakeJob(tester, "Job B");
+			SorTestFiles.Write(Path.Combine(tester, "loose_001_1550.sor"));
+			Directory.CreateDirectory(Path.Combine(media, "USB STICK"));
+			SettingsStore.Set("UsbMountFolder", media);
+			List<string> listed = null;
+			string destination = null, explorerAt = null;
+
+			Menu("importDataToolStripMenuItem", (form, f) =>
+			{
+				if (f is DataDownloadWizardForm)
+				{
+					CheckedListBox list = Modal.All<CheckedListBox>(f).Single();
+					listed = list.Items.Cast<string>().ToList();
+					for (int i = 0; i < list.Items.Count; i++)
+						list.SetItemChecked(i, true);
+					destination = Modal.All<TextBox>(f).Single().Text;
+					Modal.Click(f, "Import");
+					return true;
+				}
+				ResultsExplorer explorer = f as ResultsExplorer;
+				if (explorer == null) return false;
+				explorerAt = explorer.Results.ActiveItem.Filename;
+				Modal.Click(explorer, "Cancel");
+				return true;
+			});
+
+			Assert.Equal(new[] { "Job A.job", "Job B.job", "loose_001_1550.sor" }, listed);
+			Assert.Equal(results, destination);
+			Assert.True(File.Exists(Path.Combine(results, "Job A.job", "A_B.rte", "C1.cbl", "A-B-C1_001_1550.sor")));
+			Assert.True(File.Exists(Path.Combine(results, "Job B.job", "A_B.rte", "C1.cbl", "A-B-C1_001_1550.sor")));
+			Assert.True(File.Exists(Path.Combine(results, "loose_001_1550.sor")));
+			Assert.Equal(Path.Combine(results, "Job A.job"), SettingsBase.GetItem("LastPath"));
+			Assert.Equal(Path.Combine(results, "Job A.job"), explorerAt);
+		}
+
+		[Fact]
+		public void BackupZipsCheckedJobsWithDescriptionAndCancelOnProgressStopsIt()
+		{
+			string results;
+			Setup(out results, "Job A", "Job B", "Job C");
+			string[] before = Archives();
+			try
+			{
+				foreach (string[] jobs in new[] { new[] { "Job A", "Job B" }, new[] { "Job C" } })
+				{
+					bool cancel = jobs[0] == "Job C";
+					Menu("backupDataToolStripMenuItem", (form, f) =>
+					{
+						ResultsExplorer explorer = f as ResultsExplorer;
+						if (explorer != null)
+						{
+							foreach (string job in jobs)
+								Node(explorer.Results.Tree.Nodes, Path.Combine(results, job + ".job")).Checked = true;
+							Modal.Click(explorer, "Select");
+							return true;
+						}
+						if (!(f is GetDescription)) return false;
+						Modal.All<TextBox>(f).Single().Text = "weekly";
+						Zip_Progress progress = Priv.Get<Zip_Progress>(form, "zp");
+						if (cancel)
+							progress.Shown += delegate { Priv.Get<Button>(progress, "btnCancel").PerformClick(); };
+						Modal.Click(f, "OK");
+						return true;
+					});
+				}
+
+				string archive = Archives().Except(before).Single();
+				Assert.EndsWith("_Backup.afz", archive);
+				using (ZipFile zip = ZipFile.Read(archive))
+					Assert.EndsWith(") weekly", zip.Comment);
+				List<string> entries = Entries(archive);
+				Assert.Contains("Job A.job/A_B.rte/C1.cbl/A-B-C1_001_1550.sor", entries);
+				Assert.Contains("Job B.job/A_B.rte/C1.cbl/A-B-C1_001_1550.sor", entries);
+				Assert.DoesNotContain(entries, e => e.StartsWith("Job C"));
+			}
+			finally
+			{
+				RemoveArchives(before);
+			}
+		}
+
+		[Fact]
+		public void RestoreWarnsWithoutBackupsThenRestoresAllOrTheCheckedEntries()
+		{
+			string results;
+			string root = Setup(out results, "Job A", "Job B");
+			string all = Path.Combine(root, "all"), some = Path.Combine(root, "some");
+			Directory.CreateDirectory(all);
+			Directory.CreateDirectory(some);
+			string[] before = Archives();
+			Assert.True(before.Length == 0, "The backup folder " + mBackups + " must hold no archives: run the tests with HOME set to a temporary folder.");
+			try
+			{
+				string warning = null;
+				Menu("restoreDataToolStripMenuItem", (form, f) =>
+				{
+					warning = Modal.Text(f);
+					Modal.Click(f, "OK");
+					return true;
+				});
+				Assert.Equal(Resources.NoBackupsMessage, warning);
+
+				Directory.CreateDirectory(mBackups);
+				string archive = Path.Combine(mBackups, "20200102_010101_Backup.afz");
+				string older = Path.Combine(mBackups, "20200101_010101_Backup.afz");
+				foreach (string name in new[] { older, archive })
+				{
+					using (ZipFile zip = new ZipFile())
+					{
+						zip.AddDirectory(Path.Combine(results, "Job A.job"), "Job A.job");
+						zip.AddDirectory(Path.Combine(results, "Job B.job"), "Job B.job");
+						zip.Comment = Path.GetFileName(name);
+						zip.Save(name);
+					}
+				}
+				File.SetLastWriteTime(older, DateTime.Now.AddDays(-1));
+
+				// Restore all: the whole archive goes into the folder picked (seeded with the last one).
+				List<string> shown = null;
+				SettingsStore.Set("LastRestoration", all);
+				Menu("restoreDataToolStripMenuItem", (form, f) =>
+				{
+					if (f is RestoreData)
+					{
+						shown = Modal.All<ListView>(f).Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToList();
+						Modal.All<CheckBox>(f).Single().Checked = true;
+						Modal.Click(f, "OK");
+						return true;
+					}
+					if (!(f.Text == "Browse For Folder")) return false;
+					Modal.Click(f, "OK");
+					return true;
+				});
+				Assert.Equal(new[] { Path.GetFileName(archive), Path.GetFileName(older) }, shown);
+				Assert.True(File.Exists(Path.Combine(all, "Job A.job", "A_B.rte", "C1.cbl", "A-B-C1_001_1550.sor")));
+				Assert.True(File.Exists(Path.Combine(all, "Job B.job", "A_B.rte", "C1.cbl", "A-B-C1_001_1550.sor")));
+
+				// Files list: checking "Job B.job/" checks every entry under it; OK extracts the checked ones.
+				Menu("restoreDataToolStripMenuItem", (form, f) =>
+				{
+					if (f is RestoreData)
+					{
+						Modal.Click(f, "OK");
+						return true;
+					}
+					if (!(f is DataRestoration)) return false;
+					Priv.Get<CheckBox>(f, "chkJobsOnly").Checked = false;
+					CheckedListBox list = Modal.All<CheckedListBox>(f).Single();
+					for (int i = 0; i < list.Items.Count; i++)
+						list.SetItemChecked(i, false);
+					int job = list.Items.IndexOf("Job B.job/");
+					list.SetItemChecked(job, true);
+					list.SelectedIndex = job;
+					Assert.Equal(list.Items.Cast<string>().Where(s => s.StartsWith("Job B.job/")), list.CheckedItems.Cast<string>());
+					Priv.Get<TextBox>(f, "txtPath").Text = some;
+					Modal.Click(f, "OK");
+					Modal.Click(f, "Cancel");
+					return true;
+				});
+				Assert.True(File.Exists(Path.Combine(some, "Job B.job", "A_B.rte", "C1.cbl", "A-B-C1_001_1550.sor")));
+				Assert.False(Directory.Exists(Path.Combine(some, "Job A.job")));
+				Assert.Equal(some, SettingsBase.GetItem("LastRestoration"));
+			}
+			finally
+			{
+				RemoveArchives(before);
+			}
+		}
+
+		[Fact]
+		public void ExportWritesTheChosenJobFolderIntoAZip()
+		{
+			string results;
+			string root = Setup(out results, "Job A", "Job B");
+			string target = Path.Combine(root, "export.zip");
+
+			Menu("exportJobToFileToolStripMenuItem", (form, f) =>
+			{
+				ResultsExplorer explorer = f as ResultsExplorer;
+				if (explorer != null)
+				{
+					explorer.Results.Tree.SelectedNode = Node(explorer.Results.Tree.Nodes, Path.Combine(results, "Job B.job"));
+					Modal.Click(explorer, "Select");
+					return true;
+				}
+				if (f.Text != "Save As") return false;
+				Modal.All<ComboBox>(f).First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = target;
+				Modal.Click(f, "Save");
+				return true;
+			});
+
+			List<string> entries = Entries(target);
+			Assert.Contains("Job B.job/A_B.rte/C1.cbl/A-B-C1_001_1550.sor", entries);
+			Assert.DoesNotContain(entries, e => e.StartsWith("Job A"));
+		}
+	}
+}
