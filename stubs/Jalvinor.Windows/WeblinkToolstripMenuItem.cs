@@ -1,0 +1,101 @@
+// Stands in for Jalvinor.Windows.WeblinkToolstripMenuItem and Weblink (the Help menu's web links).
+// Working replacement: Weblink.LoadFromXML reads <Weblinks><Weblink Text="…" Url="…"/></Weblinks>;
+// the links are shown as menu items after WeblinkItem; a click raises MenuItemClicked with the
+// Weblink as sender; Launch opens the URL with the system's handler.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace Jalvinor.Windows
+{
+	public class Weblink
+	{
+		public string Text { get; set; }
+
+		public string Url { get; set; }
+
+		/// <summary>Reads the links of the file; with replaceVariables, {AppPath} in a URL becomes baseFolder.</summary>
+		public static IEnumerable<Weblink> LoadFromXML(string xmlFile, string baseFolder, bool replaceVariables)
+		{
+			XmlDocument doc = new XmlDocument();
+			doc.Load(xmlFile);
+			List<Weblink> links = new List<Weblink>();
+			foreach (XmlElement element in doc.SelectNodes("/Weblinks/Weblink"))
+			{
+				Weblink link = new Weblink();
+				link.Text = element.GetAttribute("Text");
+				link.Url = element.GetAttribute("Url");
+				if (replaceVariables)
+					link.Url = link.Url.Replace("{AppPath}", baseFolder);
+				links.Add(link);
+			}
+			return links;
+		}
+
+		/// <summary>Opens the URL; a local path that does not exist fails at once, as the Windows shell does.</summary>
+		public void Launch()
+		{
+			if (Path.IsPathRooted(Url) && !File.Exists(Url) && !Directory.Exists(Url))
+				throw new FileNotFoundException("The file " + Url + " was not found.", Url);
+			Process.Start(Url);
+		}
+	}
+
+	public class WeblinkToolstripMenuItem : Component, ISupportInitialize
+	{
+		private readonly List<Weblink> mWeblinks = new List<Weblink>();
+		private readonly List<ToolStripItem> mShown = new List<ToolStripItem>();
+
+		public event EventHandler MenuItemClicked;
+
+		public WeblinkToolstripMenuItem(IContainer container)
+		{
+			container.Add(this);
+		}
+
+		/// <summary>The menu item after which the links are listed.</summary>
+		public ToolStripItem WeblinkItem { get; set; }
+
+		public List<Weblink> Weblinks
+		{
+			get { return mWeblinks; }
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		/// <summary>Shows the links after WeblinkItem.</summary>
+		public void EndInit()
+		{
+			ToolStrip menu = WeblinkItem == null ? null : WeblinkItem.Owner;
+			if (menu == null)
+				return;
+			foreach (ToolStripItem item in mShown)
+			{
+				menu.Items.Remove(item);
+				item.Dispose();
+			}
+			mShown.Clear();
+			int index = menu.Items.IndexOf(WeblinkItem);
+			foreach (Weblink link in mWeblinks)
+			{
+				ToolStripMenuItem item = new ToolStripMenuItem(link.Text);
+				item.Tag = link;
+				item.Click += Item_Click;
+				menu.Items.Insert(index + 1 + mShown.Count, item);
+				mShown.Add(item);
+			}
+		}
+
+		private void Item_Click(object sender, EventArgs e)
+		{
+			if (MenuItemClicked != null)
+				MenuItemClicked(((ToolStripItem)sender).Tag, EventArgs.Empty);
+		}
+	}
+}
