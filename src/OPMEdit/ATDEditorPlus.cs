@@ -1,57 +1,25 @@
-using System.Windows.Forms;
-using Jalvinor.CF.TestData;
-using Jalvinor.Windows.Controls;
-using Jalvinor.Windows.Controls.ResultsManager;
 
 namespace Jalvinor.TRM.OPMEdit
 {
 	/// <summary>
 	/// The OLTS viewer tab: a results selector on the left and the loss-test editor on the right.
 	/// </summary>
-	public class ATDEditorPlus : UserControl
+	public class ATDEditorPlus : ResultsEditorPlus
 	{
-		private readonly ResultsSelector mResults = new ResultsSelector();
-		private readonly ATDEditor mEditor = new ATDEditor();
+		private readonly ATDEditor mEditor;
 
-		/// <summary>
-		/// Raised when a file is double-clicked in the results selector.
-		/// </summary>
-		public event TabChangeRequestHandler TabChangeRequest;
-
-		public ATDEditorPlus()
+		public ATDEditorPlus() : this(new ATDEditor())
 		{
-			mEditor.Dock = DockStyle.Fill;
-			mResults.Dock = DockStyle.Left;
-			mResults.Width = 250;
-			Controls.Add(mEditor);
-			Controls.Add(mResults);
-			mResults.TabChangeRequest += Results_TabChangeRequest;
 		}
 
-		public ResultsSelector Results
+		private ATDEditorPlus(ATDEditor editor) : base(editor)
 		{
-			get { return mResults; }
+			mEditor = editor;
 		}
 
 		public ATDEditor ATDEd
 		{
 			get { return mEditor; }
-		}
-
-		public void HideResultsSelector(bool hide)
-		{
-			mResults.Visible = !hide;
-		}
-
-		public void UpdateTree()
-		{
-			mResults.ResultsTree.ReloadTree(true);
-		}
-
-		private void Results_TabChangeRequest(object sender, TreeItem item, DDOpenType openType)
-		{
-			if (TabChangeRequest != null)
-				TabChangeRequest(this, item, openType);
 		}
 	}
 }

@@ -1,38 +1,23 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
 using Jalvinor.CF.IO.OPM.Fbx;
 using Jalvinor.CF.TestData;
-using Jalvinor.Windows.Controls;
-using Jalvinor.Windows.Controls.ResultsManager;
 
 namespace Jalvinor.TRM.OPMEdit
 {
 	/// <summary>
 	/// The OPM editor tab: a results selector on the left and the power readings editor on the right.
 	/// </summary>
-	public class OPMEditorPlus : UserControl
+	public class OPMEditorPlus : ResultsEditorPlus
 	{
-		private readonly ResultsSelector mResults = new ResultsSelector();
-		private readonly OPMEditor mEditor = new OPMEditor();
+		private readonly OPMEditor mEditor;
 
-		/// <summary>
-		/// Raised when a file is double-clicked in the results selector.
-		/// </summary>
-		public event TabChangeRequestHandler TabChangeRequest;
-
-		public OPMEditorPlus()
+		public OPMEditorPlus() : this(new OPMEditor())
 		{
-			mEditor.Dock = DockStyle.Fill;
-			mResults.Dock = DockStyle.Left;
-			mResults.Width = 250;
-			Controls.Add(mEditor);
-			Controls.Add(mResults);
-			mResults.TabChangeRequest += Results_TabChangeRequest;
 		}
 
-		public ResultsSelector Results
+		private OPMEditorPlus(OPMEditor editor) : base(editor)
 		{
-			get { return mResults; }
+			mEditor = editor;
 		}
 
 		public OPMEditor Editor
@@ -67,11 +52,6 @@ namespace Jalvinor.TRM.OPMEdit
 				mEditor.SaveFile(fi.FileName);
 		}
 
-		public void HideResultsSelector(bool hide)
-		{
-			mResults.Visible = !hide;
-		}
-
 		/// <summary>
 		/// Shows the .fbx files of the list in place of those shown.
 		/// </summary>
@@ -84,17 +64,6 @@ namespace Jalvinor.TRM.OPMEdit
 		public void Close()
 		{
 			mEditor.CloseFiles();
-		}
-
-		public void UpdateTree()
-		{
-			mResults.ResultsTree.ReloadTree(true);
-		}
-
-		private void Results_TabChangeRequest(object sender, TreeItem item, DDOpenType openType)
-		{
-			if (TabChangeRequest != null)
-				TabChangeRequest(this, item, openType);
 		}
 	}
 }

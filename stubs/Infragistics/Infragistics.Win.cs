@@ -2,6 +2,8 @@
 // main window's designer code. Working replacement: the appearances carry the image the tab strip and
 // toolbar stand-ins show; the rest only holds what the designer and ApplyResources set.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 
 namespace Infragistics.Win
 {
@@ -12,6 +14,52 @@ namespace Infragistics.Win
 	public enum TextPlacement { RightOfImage, BelowImage }
 
 	public enum ToolTipDisplayStyle { Standard, Office2007 }
+
+	/// <summary>Items kept in the order added and found by key: the stand-ins' keyed collections.</summary>
+	public abstract class KeyedItems<T> : IEnumerable<T> where T : class
+	{
+		private readonly List<T> mItems = new List<T>();
+		private readonly Func<T, string> mKey;
+
+		protected KeyedItems(Func<T, string> key)
+		{
+			mKey = key;
+		}
+
+		/// <summary>The item with this key, or null.</summary>
+		public T this[string key]
+		{
+			get { return mItems.Find(i => mKey(i) == key); }
+		}
+
+		public void AddRange(T[] items)
+		{
+			foreach (T item in items)
+			{
+				Adding(item);
+				mItems.Add(item);
+			}
+			Added();
+		}
+
+		/// <summary>Called for each item before it is added.</summary>
+		protected abstract void Adding(T item);
+
+		/// <summary>Called once the items of AddRange are in.</summary>
+		protected virtual void Added()
+		{
+		}
+
+		public IEnumerator<T> GetEnumerator()
+		{
+			return mItems.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return mItems.GetEnumerator();
+		}
+	}
 
 	/// <summary>Font settings of an appearance (only set through ApplyResources).</summary>
 	public class FontData

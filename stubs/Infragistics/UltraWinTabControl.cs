@@ -64,40 +64,23 @@ namespace Infragistics.Win.UltraWinTabControl
 		}
 	}
 
-	public class UltraTabsCollection : IEnumerable<UltraTab>
+	public class UltraTabsCollection : KeyedItems<UltraTab>
 	{
-		private readonly List<UltraTab> mTabs = new List<UltraTab>();
 		private readonly UltraTabControl mOwner;
 
-		internal UltraTabsCollection(UltraTabControl owner)
+		internal UltraTabsCollection(UltraTabControl owner) : base(t => t.Key)
 		{
 			mOwner = owner;
 		}
 
-		/// <summary>The tab with this key, or null.</summary>
-		public UltraTab this[string key]
+		protected override void Adding(UltraTab tab)
 		{
-			get { return mTabs.Find(t => t.Key == key); }
+			tab.Owner = mOwner;
 		}
 
-		public void AddRange(UltraTab[] tabs)
+		protected override void Added()
 		{
-			foreach (UltraTab tab in tabs)
-			{
-				tab.Owner = mOwner;
-				mTabs.Add(tab);
-			}
 			mOwner.RefreshStrip();
-		}
-
-		public IEnumerator<UltraTab> GetEnumerator()
-		{
-			return mTabs.GetEnumerator();
-		}
-
-		IEnumerator IEnumerable.GetEnumerator()
-		{
-			return mTabs.GetEnumerator();
 		}
 	}
 

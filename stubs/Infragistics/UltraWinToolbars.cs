@@ -136,39 +136,18 @@ namespace Infragistics.Win.UltraWinToolbars
 		}
 	}
 
-	public class ToolsCollection : IEnumerable<ToolBase>
+	public class ToolsCollection : KeyedItems<ToolBase>
 	{
-		private readonly List<ToolBase> mTools = new List<ToolBase>();
 		private readonly UltraToolbarsManager mManager;
 
-		internal ToolsCollection(UltraToolbarsManager manager)
+		internal ToolsCollection(UltraToolbarsManager manager) : base(t => t.Key)
 		{
 			mManager = manager;
 		}
 
-		/// <summary>The tool with this key, or null.</summary>
-		public ToolBase this[string key]
+		protected override void Adding(ToolBase tool)
 		{
-			get { return mTools.Find(t => t.Key == key); }
-		}
-
-		public void AddRange(ToolBase[] tools)
-		{
-			foreach (ToolBase tool in tools)
-			{
-				tool.Manager = mManager;
-				mTools.Add(tool);
-			}
-		}
-
-		public IEnumerator<ToolBase> GetEnumerator()
-		{
-			return mTools.GetEnumerator();
-		}
-
-		IEnumerator IEnumerable.GetEnumerator()
-		{
-			return mTools.GetEnumerator();
+			tool.Manager = mManager;
 		}
 	}
 
@@ -209,40 +188,23 @@ namespace Infragistics.Win.UltraWinToolbars
 		}
 	}
 
-	public class ToolbarsCollection : IEnumerable<UltraToolbar>
+	public class ToolbarsCollection : KeyedItems<UltraToolbar>
 	{
-		private readonly List<UltraToolbar> mToolbars = new List<UltraToolbar>();
 		private readonly UltraToolbarsManager mManager;
 
-		internal ToolbarsCollection(UltraToolbarsManager manager)
+		internal ToolbarsCollection(UltraToolbarsManager manager) : base(t => t.Key)
 		{
 			mManager = manager;
 		}
 
-		/// <summary>The toolbar with this key, or null.</summary>
-		public UltraToolbar this[string key]
+		protected override void Adding(UltraToolbar toolbar)
 		{
-			get { return mToolbars.Find(t => t.Key == key); }
+			toolbar.Manager = mManager;
 		}
 
-		public void AddRange(UltraToolbar[] toolbars)
+		protected override void Added()
 		{
-			foreach (UltraToolbar toolbar in toolbars)
-			{
-				toolbar.Manager = mManager;
-				mToolbars.Add(toolbar);
-			}
 			mManager.UpdateButtons();
-		}
-
-		public IEnumerator<UltraToolbar> GetEnumerator()
-		{
-			return mToolbars.GetEnumerator();
-		}
-
-		IEnumerator IEnumerable.GetEnumerator()
-		{
-			return mToolbars.GetEnumerator();
 		}
 	}
 

@@ -4,6 +4,7 @@
 // on one raises MRUItemClicked with its path.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Jalvinor.CF.Settings;
@@ -31,7 +32,7 @@ namespace Jalvinor.Windows
 
 	public class MRUToolStripItem : Component, ISupportInitialize
 	{
-		private readonly List<ToolStripItem> mShown = new List<ToolStripItem>();
+		private readonly AnchoredMenuItems mShown = new AnchoredMenuItems();
 
 		public event MRUItemClickedHandler MRUItemClicked;
 
@@ -84,25 +85,7 @@ namespace Jalvinor.Windows
 
 		private void ShowFiles()
 		{
-			ToolStrip menu = MruItem == null ? null : MruItem.Owner;
-			if (menu == null)
-				return;
-			foreach (ToolStripItem item in mShown)
-			{
-				menu.Items.Remove(item);
-				item.Dispose();
-			}
-			mShown.Clear();
-			List<string> files = Files;
-			int index = menu.Items.IndexOf(MruItem);
-			for (int i = 0; i < files.Count; i++)
-			{
-				ToolStripMenuItem item = new ToolStripMenuItem(string.Format("&{0} {1}", i + 1, files[i]));
-				item.Tag = files[i];
-				item.Click += Item_Click;
-				menu.Items.Insert(index + 1 + i, item);
-				mShown.Add(item);
-			}
+			mShown.Show(MruItem, Files.Select((f, i) => new ToolStripMenuItem(string.Format("&{0} {1}", i + 1, f), null, Item_Click) { Tag = f }));
 		}
 
 		private void Item_Click(object sender, EventArgs e)

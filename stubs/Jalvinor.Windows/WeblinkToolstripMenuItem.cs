@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -48,7 +49,7 @@ namespace Jalvinor.Windows
 	public class WeblinkToolstripMenuItem : Component, ISupportInitialize
 	{
 		private readonly List<Weblink> mWeblinks = new List<Weblink>();
-		private readonly List<ToolStripItem> mShown = new List<ToolStripItem>();
+		private readonly AnchoredMenuItems mShown = new AnchoredMenuItems();
 
 		public event EventHandler MenuItemClicked;
 
@@ -72,24 +73,7 @@ namespace Jalvinor.Windows
 		/// <summary>Shows the links after WeblinkItem.</summary>
 		public void EndInit()
 		{
-			ToolStrip menu = WeblinkItem == null ? null : WeblinkItem.Owner;
-			if (menu == null)
-				return;
-			foreach (ToolStripItem item in mShown)
-			{
-				menu.Items.Remove(item);
-				item.Dispose();
-			}
-			mShown.Clear();
-			int index = menu.Items.IndexOf(WeblinkItem);
-			foreach (Weblink link in mWeblinks)
-			{
-				ToolStripMenuItem item = new ToolStripMenuItem(link.Text);
-				item.Tag = link;
-				item.Click += Item_Click;
-				menu.Items.Insert(index + 1 + mShown.Count, item);
-				mShown.Add(item);
-			}
+			mShown.Show(WeblinkItem, mWeblinks.Select(l => new ToolStripMenuItem(l.Text, null, Item_Click) { Tag = l }));
 		}
 
 		private void Item_Click(object sender, EventArgs e)
