@@ -3,8 +3,6 @@ namespace Jalvinor.CF
 {
 	public enum VersionTypes
 	{
-		Development,
-		Beta,
 		Released
 	}
 
@@ -13,16 +11,13 @@ namespace Jalvinor.CF
 		public VersionInfo(string version, VersionTypes type)
 		{
 			Version = version;
-			Type = type;
 		}
 
 		public string Version { get; private set; }
 
-		public VersionTypes Type { get; private set; }
-
 		public override string ToString()
 		{
-			return Type == VersionTypes.Released ? Version : Version + " " + Type;
+			return Version;
 		}
 	}
 }

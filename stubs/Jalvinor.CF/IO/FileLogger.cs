@@ -7,7 +7,6 @@ namespace Jalvinor.CF.IO
 	public enum LogLevelEnum
 	{
 		Info,
-		Warning,
 		Error
 	}
 
