@@ -204,7 +204,7 @@ namespace Jalvinor.TRM {
                     zp = new Zip_Progress();
                     zp.Show();
                     try {
-                        z.ExtractAll(dlgOpenFolder.SelectedPath, ExtractExistingFileAction.Throw);
+                        z.ExtractAll(dlgOpenFolder.SelectedPath,ExtractExistingFileAction.Throw);
                     } catch(ZipException ze) {
                         if (!zp.Cancel) {
                             MessageBox.Show(ze.Message);

@@ -199,7 +199,7 @@ namespace Jalvinor.TRM
 			if (e.Index >= 0)
 			{
 				string nativeName = string.Empty;
-				if ((CultureInfo)listAvailableLangs.Items[e.Index] == CultureInfo.InvariantCulture)
+				if ((CultureInfo)listReportLangs.Items[e.Index] == CultureInfo.InvariantCulture)
 				{
 					string startupCulture = SettingsBase.GetItem("StartupCulture");//Global settings
 					// StartupCulture must be a valid culture name, or the constructor throws while

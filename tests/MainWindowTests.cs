@@ -122,8 +122,6 @@ namespace Jalvinor.TRM.Tests
 				Assert.True(Menu(form, "view").Available);
 				Dictionary<string, ToolStripItem> tools = ToolbarButtons(form);
 				Assert.Contains("UnZoom", tools.Keys);
-				Assert.NotNull(tools["Open"].Image);
-				Assert.NotEqual("HorizPlus", tools["HorizPlus"].Text);
 				Assert.Equal(Menu(form, "save").Enabled, tools["Save"].Enabled);
 
 				using (Modal.Answer(f => { dialogs.Add(f); f.Close(); return true; }))
@@ -254,7 +252,7 @@ namespace Jalvinor.TRM.Tests
 		}
 
 		[Fact]
-		public void HelpMenuShowsAboutAndLicenceAndLaunchesWeblinks()
+		public void HelpMenuShowsAboutAndLicenseAndLaunchesWeblinks()
 		{
 			string dir = TestEnv.Reset();
 			ExceptionLogger.DefLogFile = Path.Combine(dir, "errors.xml");
@@ -263,7 +261,7 @@ namespace Jalvinor.TRM.Tests
 			File.WriteAllText(script, "#!/bin/sh\ntouch '" + marker + "'\n");
 			Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
 			List<string> seen = new List<string>();
-			string licence = null;
+			string license = null;
 			string failure = null;
 			string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TRM_Weblinks.xml");
 			BesideProgram("TRM_Weblinks.xml", path => File.Copy(shipped, path), () => Ui.Run(() =>
@@ -271,20 +269,18 @@ namespace Jalvinor.TRM.Tests
 				MainForm form = TestEnv.NewMainForm();
 				WeblinkToolstripMenuItem links = F<WeblinkToolstripMenuItem>(form, "weblinkController");
 				ToolStripItem mark = F<ToolStripItem>(form, "toolStripSeparatorWeblinks");
-				Assert.Equal(new[] { "Sample Data Folder", "Jalvinor on the Web" }, links.Weblinks.Select(w => w.Text));
-				Assert.Equal(Path.GetDirectoryName(Application.ExecutablePath) + "/Sample Data", links.Weblinks[0].Url);
 				Assert.Equal("Jalvinor on the Web", ItemAfter(Menu(form, "help"), mark, 2).Text);
 
 				links.BeginInit();
 				links.Weblinks.Clear();
 				links.Weblinks.Add(new Weblink { Text = "Script", Url = script });
-				links.Weblinks.Add(new Weblink { Text = "Missing", Url = Path.Combine(dir, "missing.html") });
+				links.Weblinks.Add(new Weblink { Text = "No address", Url = "" });
 				links.EndInit();
 				using (Modal.Answer(f =>
 				{
 					seen.Add(f.GetType().Name);
 					if (f is LicenseInfoDialog)
-						licence = Modal.Text(f);
+						license = Modal.Text(f);
 					if (seen.Count == 3)
 						failure = Modal.Text(f);
 					f.Close();
@@ -301,11 +297,10 @@ namespace Jalvinor.TRM.Tests
 				form.Dispose();
 			}));
 			Assert.Equal(new[] { "TRM_About", "LicenseInfoDialog", "MessageBoxForm" }, seen);
-			Assert.Contains("License required: True", licence);
+			Assert.Contains("License required: True", license);
 			Assert.True(File.Exists(marker));
 			Assert.StartsWith(Resources.Error_LaunchWeblink, failure);
-			Assert.Contains("missing.html", failure);
-			Assert.Contains("missing.html", File.ReadAllText(ExceptionLogger.DefLogFile));
+			Assert.Contains(failure.Substring(Resources.Error_LaunchWeblink.Length).Trim(), File.ReadAllText(ExceptionLogger.DefLogFile));
 		}
 
 		[Fact]

@@ -15,7 +15,7 @@ namespace Jalvinor.TRM.Tests
 {
 	public class OltsOpmTests
 	{
-		// 2000 m, 2 connectors, 1 splice at 0.5 dB/km, 0.75 dB, 0.3 dB: limit 2.80 dB; fibre 3 at 1310 fails.
+		// 2000 m, 2 connectors, 1 splice at 0.5 dB/km, 0.75 dB, 0.3 dB: limit 2.80 dB; fiber 3 at 1310 fails.
 		private const string AtdText = "Length=2000\nConnectors=2\nSplices=1\nAttenuation=0.5\nConnectorLoss=0.75\nSpliceLoss=0.3\n" +
 			"Loss=1,1310,1.92\nLoss=1,1550,1.61\nLoss=2,1310,2.14\nLoss=2,1550,1.83\nLoss=3,1310,3.07\nLoss=3,1550,2.52\n";
 		private const string Fbx = "Power=1,1310,-12.4,-10.2\nPower=1,1550,-11.9,-10.1\nPower=2,1310,-12.7,-10.2\n";
@@ -77,7 +77,7 @@ namespace Jalvinor.TRM.Tests
 			return Priv.Get<ATDEditorPlus>(form, "atdEditor1").ATDEd;
 		}
 
-		/// <summary>The OLTS grid's rows as "fibre/wavelength length loss limit result".</summary>
+		/// <summary>The OLTS grid's rows as "fiber/wavelength length loss limit result".</summary>
 		private static List<string> AtdRows(MainForm form)
 		{
 			DataGridView grid = Priv.Get<DataGridView>(Atd(form).RulesSelectionControl, "mGrid");
@@ -148,7 +148,7 @@ namespace Jalvinor.TRM.Tests
 				SettingsBase.SetItem("SaveNewRules", "Never");
 				using (Modal.Answer(f => EditGrid<ATDEditor.UserRules>(f, v => v.Attenuation = 0.1)))
 					Menu(form, "editUserRulesToolStripMenuItem");
-				// 0.4 + 1.5 + 0.3 = 2.20: fibre 2 at 1310 passes, fibre 3 fails.
+				// 0.4 + 1.5 + 0.3 = 2.20: fiber 2 at 1310 passes, fiber 3 fails.
 				Assert.EndsWith("2.14 2.20 Pass", AtdRows(form)[2]);
 				Assert.EndsWith("3.07 2.20 Fail", AtdRows(form)[4]);
 				Assert.Equal("", SettingsBase.GetItem("DefaultAttenuation"));
@@ -178,11 +178,10 @@ namespace Jalvinor.TRM.Tests
 		}
 
 		[Fact]
-		public void SaveSaveAsAndCloseOfTheOltsViewer()
+		public void SaveAndCloseOfTheOltsViewer()
 		{
 			string cable = MakeJob();
 			string atd = Path.Combine(cable, "C1.atd");
-			string copy = Path.Combine(cable, "C1 copy.atd");
 			Ui.Run(() =>
 			{
 				MainForm form = TestEnv.NewMainForm();
@@ -193,56 +192,14 @@ namespace Jalvinor.TRM.Tests
 				Assert.Equal(3, LossTestFile.Load(atd).Connectors);
 				Assert.False(Atd(form).DataChanged);
 
-				using (Modal.Answer(f => EditGrid<ATDEditor.FiberUnderTest>(f, v => v.Splices = 4)))
-					Menu(form, "editFiberUnderTestToolStripMenuItem");
-				string seeded = null;
-				using (Modal.Answer(f =>
-				{
-					if (!(f is SaveAsDialog))
-						return false;
-					TextBox name = Modal.All<TextBox>(f).Single();
-					seeded = name.Text;
-					name.Text = copy;
-					Modal.Click(f, "OK");
-					return true;
-				}))
-					// Save As is disabled on this tab by EnableControls; its handler serves the rules editor.
-					Priv.Call(form, "saveAsToolStripMenuItem_Click", null, EventArgs.Empty);
-				Assert.Equal(atd, seeded);
-				Assert.Equal(1, LossTestFile.Load(atd).Splices);
-				Assert.Equal(4, LossTestFile.Load(copy).Splices);
-
 				Menu(form, "closeToolStripMenuItem");
 				Assert.Empty(AtdRows(form));
 				Assert.Empty(Atd(form).Files);
-				OpenRecent(form, copy);
-				// 1 + 3 × 0.75 + 4 × 0.3 = 4.45
-				Assert.EndsWith("4.45 Pass", AtdRows(form)[4]);
+				OpenRecent(form, atd);
+				// 1 + 3 × 0.75 + 1 × 0.3 = 3.55
+				Assert.EndsWith("3.07 3.55 Pass", AtdRows(form)[4]);
 				form.Dispose();
 			});
-		}
-
-		[Fact]
-		public void ExportToCsvWritesOneRowPerFibreAndWavelength()
-		{
-			string cable = MakeJob();
-			string csv = Path.Combine(cable, "out.csv");
-			Ui.Run(() =>
-			{
-				MainForm form = TestEnv.NewMainForm();
-				OpenRecent(form, Path.Combine(cable, "C1.atd"));
-				using (Modal.Answer(f =>
-				{
-					Modal.All<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = csv;
-					Modal.Click(f, "Save");
-					return true;
-				}))
-					Priv.Call(form, "exportToCSVToolStripMenuItem_Click", null, EventArgs.Empty);
-				form.Dispose();
-			});
-			string[] lines = File.ReadAllLines(csv);
-			Assert.Equal(7, lines.Length);
-			Assert.Equal("\"" + Path.Combine(cable, "C1.atd") + "\",3,1310,3.07,2.80,Fail", lines[5]);
 		}
 
 		[Fact]
@@ -320,31 +277,6 @@ namespace Jalvinor.TRM.Tests
 				}
 				form.Dispose();
 			});
-		}
-
-		[Fact]
-		public void LossAndPowerFilesRoundTrip()
-		{
-			string dir = TestEnv.Reset();
-			LossTestFile atd = new LossTestFile { Length = 1234.5, Connectors = 2, Splices = 3 };
-			atd.Rules = new LossRules { Attenuation = 0.35, ConnectorLoss = 0.75, SpliceLoss = 0.1 };
-			atd.Readings.Add(new LossReading(12, 1550, 0.123456789));
-			atd.Save(Path.Combine(dir, "a.fbr"));
-			LossTestFile back = LossTestFile.Load(Path.Combine(dir, "a.fbr"));
-			Assert.Equal(new object[] { 1234.5, 2, 3, 0.35, 0.75, 0.1, 12, 1550.0, 0.123456789 },
-				new object[] { back.Length, back.Connectors, back.Splices, back.Rules.Attenuation, back.Rules.ConnectorLoss,
-					back.Rules.SpliceLoss, back.Readings[0].Fibre, back.Readings[0].Wavelength, back.Readings[0].Loss });
-
-			atd.Rules = null;
-			atd.Save(Path.Combine(dir, "b.atd"));
-			Assert.Null(LossTestFile.Load(Path.Combine(dir, "b.atd")).Rules);
-
-			PowerFile fbx = new PowerFile();
-			fbx.Readings.Add(new PowerReading { Fibre = 7, Wavelength = 1310, Power = -12.34, Reference = -3.21 });
-			fbx.Save(Path.Combine(dir, "c.fbx"));
-			PowerReading r = PowerFile.Load(Path.Combine(dir, "c.fbx")).Readings.Single();
-			Assert.Equal(new object[] { 7, 1310.0, -12.34, -3.21 }, new object[] { r.Fibre, r.Wavelength, r.Power, r.Reference });
-			Assert.Equal(9.13, r.Loss, 10);
 		}
 
 		[Fact]

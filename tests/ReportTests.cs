@@ -240,7 +240,7 @@ namespace Jalvinor.TRM.Tests
 					{
 						Assert.Equal(Path.Combine(TRMRegistry.ReportCultureTemplatePath, menus[i, 1]), document.Templates.Single());
 						Assert.Equal(sors[0], document.Traces.Single().Filename);
-						Assert.Contains("    Fibre: " + document.Traces[0].FiberNumber, Lines(document));
+						Assert.Contains("    Fiber: " + document.Traces[0].FiberNumber, Lines(document));
 						Assert.Equal(1, Render(document));
 					}));
 				}
@@ -278,8 +278,8 @@ namespace Jalvinor.TRM.Tests
 					Assert.Equal("OLTS (Auto-Test Mode) Expanded Certification Loss Table", lines[0]);
 					Assert.Equal(new[] { "Sample Job", "    Folder: " + Path.GetDirectoryName(Path.GetDirectoryName(cable)), "Cable 1.atd" }, lines.Skip(1).Take(3));
 					var row = editor.Reports[atd].Rows[0];
-					Assert.Equal(string.Format("    Result 1: Fibre {0}, Wavelength {1:0.00}, Loss {2:0.00}, Limit {3:0.00}, Result {4}",
-						row.Fibre, row.Wavelength, row.Loss, row.Limit, row.Result), lines[4]);
+					Assert.Equal(string.Format("    Result 1: Fiber {0}, Wavelength {1:0.00}, Loss {2:0.00}, Limit {3:0.00}, Result {4}",
+						row.Fiber, row.Wavelength, row.Loss, row.Limit, row.Result), lines[4]);
 					Assert.Equal(editor.Reports[atd].Rows.Count, lines.Count - 4);
 					Assert.True(Render(document) >= 1);
 				}));

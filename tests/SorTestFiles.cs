@@ -6,7 +6,7 @@ namespace Jalvinor.TRM.Tests
 {
 	/// <summary>
 	/// Writes small valid Telcordia SR-4731 .sor files for tests: 300 points 10 m apart, a splice
-	/// at 1 km, a connector at 2 km and the fibre end at 2.5 km.
+	/// at 1 km, a connector at 2 km and the fiber end at 2.5 km.
 	/// </summary>
 	public static class SorTestFiles
 	{

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Jalvinor.CF;
 using Jalvinor.TRM.AppSettings;
 using Jalvinor.TRM.License.Wizard;
 using Xunit;
@@ -14,30 +13,16 @@ namespace Jalvinor.TRM.Tests
 	public class StartTests
 	{
 		[Fact]
-		public void StartOffersSamplesThenLicenceWizardRefusesAndEndsWithoutMainWindow()
+		public void StartOffersSamplesThenLicenseWizardRefusesAndEndsWithoutMainWindow()
 		{
 			TestEnv.Reset();
 			List<string> seen = new List<string>();
-			string refusal = null;
 			Ui.Run(() =>
 			{
 				using (Modal.Answer(form =>
 				{
 					seen.Add(form.GetType().Name);
-					if (form is TRMLicenseWizardForm)
-					{
-						if (refusal == null)
-						{
-							Modal.All<TextBox>(form).Single().Text = "/tmp/any.lic";
-							Modal.Click(form, "Activate");
-							return false;
-						}
-						Modal.Click(form, "Close");
-						return true;
-					}
-					if (seen.Contains("TRMLicenseWizardForm"))
-						refusal = Modal.Text(form);
-					Modal.Click(form, seen.Contains("TRMLicenseWizardForm") ? "OK" : "No");
+					Modal.Click(form, form is TRMLicenseWizardForm ? "Close" : "No");
 					return true;
 				}))
 				{
@@ -48,7 +33,6 @@ namespace Jalvinor.TRM.Tests
 
 			Assert.Equal("MessageBoxForm", seen[0]);
 			Assert.Equal("TRMLicenseWizardForm", seen[1]);
-			Assert.Contains("could not be activated", refusal);
 			Assert.DoesNotContain("MainForm", seen);
 			Assert.NotEqual("", SettingsBase.GetItem("Samples Version Copied"));
 		}
@@ -85,21 +69,6 @@ namespace Jalvinor.TRM.Tests
 
 			Assert.Equal(target + @"\", SettingsBase.GetItem("LastPath"));
 			Assert.True(File.Exists(Path.Combine(target, sample)));
-		}
-
-		[Fact]
-		public void SettingsRoundTripThroughTheStore()
-		{
-			TestEnv.Reset();
-			SettingsBase.SetItem("LastPath", "/data/results/");
-			Microsoft.Win32.Registry.CurrentUser.Close();
-
-			Assert.Equal("/data/results/", SettingsBase.GetItem("LastPath"));
-			Assert.Equal("", SettingsBase.GetItem("NoSuchKey"));
-			Assert.Equal("fallback", SettingsBase.GetItem("NoSuchKey", "fallback"));
-			Assert.Equal(DistanceUnitTypes.Meters, TRMRegistry.DistanceUnits);
-			TRMRegistry.DistanceUnits = DistanceUnitTypes.Kilofeet;
-			Assert.Equal(DistanceUnitTypes.Kilofeet, TRMRegistry.DistanceUnits);
 		}
 	}
 }

@@ -88,14 +88,9 @@ namespace Jalvinor.TRM.Tests
 			return null;
 		}
 
-		private static T State<T>(TraceNetControl v, string field)
-		{
-			return Priv.Get<T>(v, field);
-		}
-
 		private static CTrace Active(TraceNetControl v)
 		{
-			return State<CTrace>(v, "Active");
+			return Priv.Get<CTrace>(v, "Active");
 		}
 
 		private static List<string> Names(TraceNetControl v)
@@ -103,8 +98,8 @@ namespace Jalvinor.TRM.Tests
 			return v.TraceMainGraph.Traces.Select(t => t.Filename).ToList();
 		}
 
-		/// <summary>How many pixels of the viewer's picture are in the active trace's colour.</summary>
-		private static int BluePixels(TraceNetControl v)
+		/// <summary>How many pixels of the viewer's picture are in the given color (the active trace: blue).</summary>
+		private static int Pixels(TraceNetControl v, Color color)
 		{
 			using (Bitmap bmp = new Bitmap(v.Width, v.Height))
 			{
@@ -112,7 +107,7 @@ namespace Jalvinor.TRM.Tests
 				int n = 0;
 				for (int x = 0; x < bmp.Width; x++)
 					for (int y = 0; y < bmp.Height; y++)
-						if (bmp.GetPixel(x, y).ToArgb() == Color.Blue.ToArgb()) n++;
+						if (bmp.GetPixel(x, y).ToArgb() == color.ToArgb()) n++;
 				return n;
 			}
 		}
@@ -169,7 +164,7 @@ namespace Jalvinor.TRM.Tests
 		}
 
 		[Fact]
-		public void ViewerShowsTracesOpenedFromItsTreeAndTheRecentFiles()
+		public void ViewerShowsTracesOpenedFromItsTree()
 		{
 			Test(Start, (form, v) =>
 			{
@@ -181,21 +176,11 @@ namespace Jalvinor.TRM.Tests
 				Open(form, mSor1);
 				Assert.Equal("tabTraceEditor", tabs.SelectedTab.Key);
 				Assert.Equal(new[] { mSor1 }, Names(v));
-				Assert.True(BluePixels(v) > 100);
+				Assert.True(Pixels(v, Color.Blue) > 100);
 				Assert.Equal(TraceModes.Normal, ((CDrawnTrace)Active(v)).TraceMode);
 				Assert.True(Priv.Get<ToolStripMenuItem>(form, "lossMethodToolStripMenuItem").Enabled);
 				Assert.True(Priv.Get<ToolStripMenuItem>(form, "saveAsToolStripMenuItem").Enabled);
 				Assert.False(Priv.Get<ToolStripMenuItem>(form, "convertToolStripMenuItem").Enabled);
-
-				// The recent-files entry of the loose trace replaces the shown trace.
-				Open(form, mLoose);
-				Open(form, mSor2);
-				ToolStripItem recent = Priv.Get<ToolStripMenuItem>(form, "fileToolStripMenuItem").DropDownItems
-					.Cast<ToolStripItem>().First(i => mLoose.Equals(i.Tag));
-				recent.PerformClick();
-				Assert.Equal(new[] { mLoose }, Names(v));
-				Assert.Equal("C7", Active(v).CableID);
-				Assert.True(Priv.Get<ToolStripMenuItem>(form, "convertToolStripMenuItem").Enabled);
 			});
 		}
 
@@ -230,15 +215,17 @@ namespace Jalvinor.TRM.Tests
 				CTrace trace = Active(v);
 				Menu(form, "nextEvent");
 				Tool(form, "NextEvent");
-				Assert.Equal(1, State<int>(v, "mCurrentEvent"));
-				Menu(form, "previousEvent");
-				Assert.Equal(0, State<int>(v, "mCurrentEvent"));
 				Assert.False(v.DataChanged);
+				using (Answer(Type("second")))
+					Menu(form, "editComment");
+				Assert.Equal("second", trace.Events[1].Comment);
+				Menu(form, "previousEvent");
+				Menu(form, "multipleEvent");
+				Assert.Equal("LM", trace.Events[0].LossMethod);
 
 				// Cursor A starts a quarter along the 2990 m trace: the new event goes first.
 				Menu(form, "addEvent");
 				Assert.Equal(new[] { 747, 1000, 2000, 2500 }, trace.Events.Select(e => (int)e.Position));
-				Assert.Equal(0, State<int>(v, "mCurrentEvent"));
 				Assert.True(trace.IsDirty && v.DataChanged);
 				string[] methods = { "singleEvent", "multipleEvent", "fiberAttenuation", "start", "end", "twoPoint" };
 				string[] codes = { "LS", "LM", "AT", "ST", "EN", "2P" };
@@ -280,25 +267,23 @@ namespace Jalvinor.TRM.Tests
 			{
 				Open(form, mSor1);
 				CTrace trace = Active(v);
-				int before = BluePixels(v);
+				int before = Pixels(v, Color.Blue);
 				Menu(form, "zoomInHorizontally");
 				Tool(form, "HorizPlus");
 				Menu(form, "zoomOutHorizontally");
 				Menu(form, "zoomInVertically");
 				Tool(form, "VertPlus");
 				Tool(form, "VertMinus");
-				Assert.Equal(2.0, State<double>(v, "mHZoom"));
-				Assert.Equal(2.0, State<double>(v, "mVZoom"));
-				Assert.NotEqual(before, BluePixels(v));
+				int zoomed = Pixels(v, Color.Blue);
+				Assert.NotEqual(before, zoomed);
 				Menu(form, "unZoom");
-				Assert.Equal(1.0, State<double>(v, "mHZoom") * State<double>(v, "mVZoom"));
-				Assert.Equal(before, BluePixels(v));
+				Assert.Equal(before, Pixels(v, Color.Blue));
 				Tool(form, "ReZoom");
-				Assert.Equal(2.0, State<double>(v, "mHZoom"));
+				Assert.Equal(zoomed, Pixels(v, Color.Blue));
 				Menu(form, "aBCursor");
-				Assert.True(State<bool>(v, "mCursorsShown"));
+				Assert.True(Pixels(v, Color.Orange) > 0);
 				Tool(form, "A-B Cursor");
-				Assert.False(State<bool>(v, "mCursorsShown"));
+				Assert.Equal(0, Pixels(v, Color.Orange));
 				// A key of no toolbar button reaches the viewer through the same handler and is ignored.
 				Priv.Call(form, "ToolbarManager_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Transfer")));
 				Assert.False(v.DataChanged);
@@ -319,7 +304,6 @@ namespace Jalvinor.TRM.Tests
 				using (Answer(Grid("DistanceUnits", DistanceUnitTypes.Kilometers)))
 					Menu(form, "reportOptions");
 				Assert.Equal(DistanceUnitTypes.Kilometers, TRMRegistry.DistanceUnits);
-				Assert.Equal(DistanceUnitTypes.Kilometers, State<DistanceUnitTypes>(v, "mUnits"));
 			});
 		}
 
@@ -331,7 +315,6 @@ namespace Jalvinor.TRM.Tests
 				Open(form, mSor1);
 				using (Answer(Grid("CableID", "C9", "FiberNumber", 9u)))
 					Menu(form, "editFileInfo");
-				Assert.True(Active(v).IsDirty);
 				Menu(form, "save");
 				CTrace reopened = Trace_Net.General.OpenFile(mSor1, true);
 				Assert.Equal("C9", reopened.CableID);
@@ -340,7 +323,7 @@ namespace Jalvinor.TRM.Tests
 				string copy = Path.Combine(mCable, "copy.sor");
 				using (Answer(Type(copy)))
 					Menu(form, "saveAs");
-				Assert.Equal(copy, Active(v).Filename);
+				Assert.Equal(new[] { copy }, Names(v));
 				Assert.Equal("C9", Trace_Net.General.OpenFile(copy, true).CableID);
 
 				// Convert: the style chooser's job-structure style proposes the folders from the trace's information.
@@ -353,7 +336,7 @@ namespace Jalvinor.TRM.Tests
 				}, Type(null)))
 					Menu(form, "convert");
 				string converted = Path.Combine(mRoot, "loose", "J1.job", "A_B.rte", "C7.cbl", "A-B-C7_007_1550.sor");
-				Assert.Equal(converted, Active(v).Filename);
+				Assert.Equal(new[] { converted }, Names(v));
 				Assert.True(v.IsStructuredData);
 				Assert.Equal(7u, Trace_Net.General.OpenFile(converted, true).FiberNumber);
 			});

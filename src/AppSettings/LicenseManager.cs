@@ -9,12 +9,12 @@ namespace Jalvinor.TRM.AppSettings
 	}
 
 	/// <summary>
-	/// Answers which features the current licence allows.
+	/// Answers which features the current license allows.
 	/// </summary>
 	public static class LicenseManager
 	{
 		/// <summary>
-		/// A feature is licensed only by a valid, unexpired current licence.
+		/// A feature is licensed only by a valid, unexpired current license.
 		/// </summary>
 		public static bool FeatureLicensed(LicensedFeature feature)
 		{
@@ -23,7 +23,7 @@ namespace Jalvinor.TRM.AppSettings
 		}
 
 		/// <summary>
-		/// The nag mode of the current licence; DisplayNone unless it is an evaluation licence.
+		/// The nag mode of the current license; DisplayNone unless it is an evaluation license.
 		/// </summary>
 		public static NagDisplayModes CurrentNagType()
 		{

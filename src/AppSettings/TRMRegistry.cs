@@ -25,10 +25,16 @@ namespace Jalvinor.TRM.AppSettings
 			set { SettingsBase.SetItem(SETTING_DISTANCE_UNITS, value.ToString()); }
 		}
 
+		private static bool mbFileWatchersEnabled = true;
+
 		/// <summary>
-		/// Turned off while restored data is written, so that the results trees do not reload for each file.
+		/// Set off while restored data is written and on again after it; only stored, nothing here reads it.
 		/// </summary>
-		public static bool FileWatchersEnabled { get; set; } = true;
+		public static bool FileWatchersEnabled
+		{
+			get { return mbFileWatchersEnabled; }
+			set { mbFileWatchersEnabled = value; }
+		}
 
 		/// <summary>
 		/// The report template folder of the chosen report language, or of en-US when that language has none.

@@ -12,8 +12,8 @@ using Jalvinor.Windows;
 namespace Jalvinor.TRM.OPMEdit
 {
 	/// <summary>
-	/// The loss-test (.atd/.fb1/.fbr) viewer: each fibre's loss per wavelength against its limit,
-	/// with the fibre under test and the rules of each file editable.
+	/// The loss-test (.atd/.fb1/.fbr) viewer: each fiber's loss per wavelength against its limit,
+	/// with the fiber under test and the rules of each file editable.
 	/// </summary>
 	public class ATDEditor : UserControl
 	{
@@ -179,7 +179,7 @@ namespace Jalvinor.TRM.OPMEdit
 		}
 
 		/// <summary>
-		/// Writes one row per fibre and wavelength of every loaded file to a CSV file the user picks.
+		/// Writes one row per fiber and wavelength of every loaded file to a CSV file the user picks.
 		/// </summary>
 		public void ExportToCSV()
 		{
@@ -190,11 +190,11 @@ namespace Jalvinor.TRM.OPMEdit
 					return;
 				using (StreamWriter w = new StreamWriter(dlg.FileName))
 				{
-					w.WriteLine("File,Fibre,Wavelength (nm),Loss (dB),Limit (dB),Result");
+					w.WriteLine("File,Fiber,Wavelength (nm),Loss (dB),Limit (dB),Result");
 					foreach (OPMReport report in mReports.Values)
 						foreach (OPMReportRow row in report.Rows)
 							w.WriteLine(string.Format(CultureInfo.InvariantCulture, "\"{0}\",{1},{2},{3:0.00},{4:0.00},{5}",
-								report.FileName, row.Fibre, row.Wavelength, row.Loss, row.Limit, row.Result));
+								report.FileName, row.Fiber, row.Wavelength, row.Loss, row.Limit, row.Result));
 				}
 			}
 		}
@@ -231,7 +231,7 @@ namespace Jalvinor.TRM.OPMEdit
 				OPMReport report = new OPMReport(file.FileName);
 				double limit = file.Limit;
 				foreach (LossReading r in file.Readings)
-					report.Rows.Add(new OPMReportRow { Fibre = r.Fibre, Wavelength = r.Wavelength, Loss = r.Loss, Limit = limit, Result = Result(r.Loss, limit) });
+					report.Rows.Add(new OPMReportRow { Fiber = r.Fiber, Wavelength = r.Wavelength, Loss = r.Loss, Limit = limit, Result = Result(r.Loss, limit) });
 				mReports[file.FileName] = report;
 			}
 			mRules.ShowFiles(mData);
@@ -259,7 +259,7 @@ namespace Jalvinor.TRM.OPMEdit
 		}
 
 		/// <summary>
-		/// The fibre-under-test values as the edit dialog shows them.
+		/// The fiber-under-test values as the edit dialog shows them.
 		/// </summary>
 		public class FiberUnderTest
 		{

@@ -15,7 +15,7 @@ namespace Jalvinor.TRM.OPMEdit
 		private readonly DataGridView mGrid = new DataGridView();
 		private readonly List<PowerFile> mData = new List<PowerFile>();
 		private readonly List<PowerFile> mChanged = new List<PowerFile>();
-		private bool mFilling;
+		private bool mbFilling;
 
 		/// <summary>
 		/// Raised by the Add Source button: the owner picks more files and hands them to LoadFile.
@@ -30,7 +30,7 @@ namespace Jalvinor.TRM.OPMEdit
 			mGrid.RowHeadersVisible = false;
 			mGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 			mGrid.Columns.Add("File", "File");
-			mGrid.Columns.Add("Fibre", "Fibre");
+			mGrid.Columns.Add("Fiber", "Fiber");
 			mGrid.Columns.Add("Wavelength", "Wavelength (nm)");
 			mGrid.Columns.Add("Power", "Power (dBm)");
 			mGrid.Columns.Add("Reference", "Reference (dBm)");
@@ -121,23 +121,23 @@ namespace Jalvinor.TRM.OPMEdit
 
 		private void ShowData()
 		{
-			mFilling = true;
+			mbFilling = true;
 			mGrid.Rows.Clear();
 			foreach (PowerFile file in mData)
 			{
 				foreach (PowerReading r in file.Readings)
 				{
-					int i = mGrid.Rows.Add(Path.GetFileName(file.FileName), r.Fibre, r.Wavelength,
+					int i = mGrid.Rows.Add(Path.GetFileName(file.FileName), r.Fiber, r.Wavelength,
 						r.Power.ToString("0.00"), r.Reference, r.Loss.ToString("0.00"));
 					mGrid.Rows[i].Tag = r;
 				}
 			}
-			mFilling = false;
+			mbFilling = false;
 		}
 
 		private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
-			if (mFilling || e.RowIndex < 0 || mGrid.Columns[e.ColumnIndex].Name != "Reference")
+			if (mbFilling || e.RowIndex < 0 || mGrid.Columns[e.ColumnIndex].Name != "Reference")
 				return;
 			PowerReading r = (PowerReading)mGrid.Rows[e.RowIndex].Tag;
 			PowerFile file = mData.Find(f => f.Readings.Contains(r));

@@ -9,7 +9,7 @@ using Jalvinor.TRM.AppSettings;
 namespace Jalvinor.TRM.OPMEdit
 {
 	/// <summary>
-	/// The grid of the loaded loss-test files: one row per fibre and wavelength with its loss,
+	/// The grid of the loaded loss-test files: one row per fiber and wavelength with its loss,
 	/// limit and Pass/Fail.
 	/// </summary>
 	public class RulesSelection : UserControl
@@ -28,7 +28,7 @@ namespace Jalvinor.TRM.OPMEdit
 			mGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			mGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 			mGrid.Columns.Add("File", "File");
-			mGrid.Columns.Add("Fibre", "Fibre");
+			mGrid.Columns.Add("Fiber", "Fiber");
 			mGrid.Columns.Add("Wavelength", "Wavelength (nm)");
 			mGrid.Columns.Add("Length", "Length");
 			mGrid.Columns.Add("Loss", "Loss (dB)");
@@ -93,7 +93,7 @@ namespace Jalvinor.TRM.OPMEdit
 				string length = Distance.FromMeters(file.Length, units).ToString("0.###") + " " + units;
 				foreach (LossReading r in file.Readings)
 				{
-					int i = mGrid.Rows.Add(Path.GetFileName(file.FileName), r.Fibre, r.Wavelength, length,
+					int i = mGrid.Rows.Add(Path.GetFileName(file.FileName), r.Fiber, r.Wavelength, length,
 						r.Loss.ToString("0.00"), limit.ToString("0.00"), ATDEditor.Result(r.Loss, limit));
 					mGrid.Rows[i].Tag = file;
 				}

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 [assembly: AssemblyTitle("TRM")]
-[assembly: AssemblyDescription("Test results manager for fibre-optic test results")]
+[assembly: AssemblyDescription("Test results manager for fiber-optic test results")]
 [assembly: AssemblyCompany("Jalvinor")]
 [assembly: AssemblyProduct("TRM")]
 [assembly: AssemblyCopyright("Copyright © Jalvinor")]

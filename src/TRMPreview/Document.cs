@@ -47,11 +47,11 @@ namespace Jalvinor.TRM.TRMPreview
 		private static readonly Font mTitleFont = new Font("Arial", 16f, FontStyle.Bold);
 		private static readonly Font mHeadingFont = new Font("Arial", 10f, FontStyle.Bold);
 		private static readonly Font mTextFont = new Font("Arial", 9f);
-		private static readonly Color[] mColours = { Color.Blue, Color.Red, Color.Green, Color.Orange, Color.Purple, Color.Brown };
+		private static readonly Color[] mColors = { Color.Blue, Color.Red, Color.Green, Color.Orange, Color.Purple, Color.Brown };
 
 		private List<List<Line>> mPages = new List<List<Line>>();
 		private Rectangle mBounds;
-		private int mPrintPage;
+		private int mnPrintPage;
 
 		public Document()
 		{
@@ -138,18 +138,18 @@ namespace Jalvinor.TRM.TRMPreview
 
 		protected override void OnBeginPrint(PrintEventArgs e)
 		{
-			mPrintPage = 0;
+			mnPrintPage = 0;
 			base.OnBeginPrint(e);
 		}
 
 		protected override void OnPrintPage(PrintPageEventArgs e)
 		{
-			if (mPrintPage == 0 && BuildPages(e.MarginBounds) == 0)
+			if (mnPrintPage == 0 && BuildPages(e.MarginBounds) == 0)
 			{
 				return;
 			}
-			DrawPage(e.Graphics, mPrintPage++);
-			e.HasMorePages = mPrintPage < mPages.Count;
+			DrawPage(e.Graphics, mnPrintPage++);
+			e.HasMorePages = mnPrintPage < mPages.Count;
 			base.OnPrintPage(e);
 		}
 
@@ -236,7 +236,7 @@ namespace Jalvinor.TRM.TRMPreview
 			return value is double && format != null ? ((double)value).ToString(format) : Convert.ToString(value);
 		}
 
-		/// <summary>Draws the traces' levels (dB) against distance in the rectangle, one colour each.</summary>
+		/// <summary>Draws the traces' levels (dB) against distance in the rectangle, one color each.</summary>
 		private static void DrawGraph(Graphics g, RectangleF r, List<CTrace> traces)
 		{
 			g.DrawRectangle(Pens.Black, r.X, r.Y, r.Width, r.Height);
@@ -259,7 +259,7 @@ namespace Jalvinor.TRM.TRMPreview
 				}
 				if (points.Count > 1)
 				{
-					using (Pen pen = new Pen(mColours[i % mColours.Length]))
+					using (Pen pen = new Pen(mColors[i % mColors.Length]))
 					{
 						g.DrawLines(pen, points.ToArray());
 					}

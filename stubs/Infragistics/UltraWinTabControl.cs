@@ -39,16 +39,16 @@ namespace Infragistics.Win.UltraWinTabControl
 	/// <summary>One tab: key, caption (Text), image (Appearance.Image) and its page.</summary>
 	public class UltraTab
 	{
-		private bool mVisible = true;
-		private string mText;
+		private bool mbVisible = true;
+		private string msText;
 		internal UltraTabControl Owner;
 
 		public string Key { get; set; }
 
 		public string Text
 		{
-			get { return mText; }
-			set { mText = value; if (Owner != null) Owner.RefreshStrip(); }
+			get { return msText; }
+			set { msText = value; if (Owner != null) Owner.RefreshStrip(); }
 		}
 
 		public UltraTabPageControl TabPage { get; set; }
@@ -59,8 +59,8 @@ namespace Infragistics.Win.UltraWinTabControl
 
 		public bool Visible
 		{
-			get { return mVisible; }
-			set { mVisible = value; if (Owner != null) Owner.RefreshStrip(); }
+			get { return mbVisible; }
+			set { mbVisible = value; if (Owner != null) Owner.RefreshStrip(); }
 		}
 	}
 

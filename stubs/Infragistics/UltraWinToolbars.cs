@@ -65,7 +65,7 @@ namespace Infragistics.Win.UltraWinToolbars
 	public class SharedProps
 	{
 		private readonly AppearancesSmall mAppearancesSmall = new AppearancesSmall();
-		private bool mEnabled = true;
+		private bool mbEnabled = true;
 		internal ToolBase Tool;
 
 		public string Caption { get; set; }
@@ -79,10 +79,10 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		public bool Enabled
 		{
-			get { return mEnabled; }
+			get { return mbEnabled; }
 			set
 			{
-				mEnabled = value;
+				mbEnabled = value;
 				if (Tool.Manager != null)
 					Tool.Manager.UpdateButtons();
 			}
@@ -154,7 +154,7 @@ namespace Infragistics.Win.UltraWinToolbars
 	public class UltraToolbar
 	{
 		private readonly ToolsCollection mTools = new ToolsCollection(null);
-		private bool mVisible = true;
+		private bool mbVisible = true;
 		internal UltraToolbarsManager Manager;
 		internal ToolStrip Strip;
 
@@ -178,10 +178,10 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		public bool Visible
 		{
-			get { return mVisible; }
+			get { return mbVisible; }
 			set
 			{
-				mVisible = value;
+				mbVisible = value;
 				if (Manager != null)
 					Manager.UpdateButtons();
 			}
@@ -274,8 +274,8 @@ namespace Infragistics.Win.UltraWinToolbars
 		private readonly ToolbarSettings mToolbarSettings;
 		private readonly ToolbarsCollection mToolbars;
 		private readonly ToolsCollection mTools;
-		private bool mVisible = true;
-		private bool mInitializing;
+		private bool mbVisible = true;
+		private bool mbInitializing;
 		internal readonly List<UltraToolbarsDockArea> DockAreas = new List<UltraToolbarsDockArea>();
 
 		public event ToolClickEventHandler ToolClick;
@@ -326,25 +326,25 @@ namespace Infragistics.Win.UltraWinToolbars
 		/// <summary>Shows or hides all toolbars.</summary>
 		public bool Visible
 		{
-			get { return mVisible; }
-			set { mVisible = value; UpdateButtons(); }
+			get { return mbVisible; }
+			set { mbVisible = value; UpdateButtons(); }
 		}
 
 		public void BeginInit()
 		{
-			mInitializing = true;
+			mbInitializing = true;
 		}
 
 		public void EndInit()
 		{
-			mInitializing = false;
+			mbInitializing = false;
 			UpdateButtons();
 		}
 
 		/// <summary>Makes the strips match the toolbars, tools and settings.</summary>
 		internal void UpdateButtons()
 		{
-			if (mInitializing)
+			if (mbInitializing)
 				return;
 			List<UltraToolbar> shown = new List<UltraToolbar>();
 			foreach (UltraToolbar toolbar in mToolbars)
@@ -353,7 +353,7 @@ namespace Infragistics.Win.UltraWinToolbars
 					toolbar.Strip = CreateStrip(toolbar);
 				foreach (ToolStripItem item in toolbar.Strip.Items)
 					UpdateButton(item);
-				if (mVisible && toolbar.Visible)
+				if (mbVisible && toolbar.Visible)
 					shown.Add(toolbar);
 			}
 			shown.Sort((a, b) => a.DockedRow != b.DockedRow ? a.DockedRow.CompareTo(b.DockedRow) : a.DockedColumn.CompareTo(b.DockedColumn));

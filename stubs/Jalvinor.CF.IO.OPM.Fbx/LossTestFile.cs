@@ -2,13 +2,13 @@
 // The real file formats are unknown: this reads and writes a plain text format of the program's own
 // that stands in for them. Format (text, one entry a line, numbers in invariant culture, blank lines
 // and lines starting with '#' are skipped):
-//   Length=<metres>                 fibre under test: length
-//   Connectors=<count>              fibre under test: connectors
-//   Splices=<count>                 fibre under test: splices
+//   Length=<metres>                 fiber under test: length
+//   Connectors=<count>              fiber under test: connectors
+//   Splices=<count>                 fiber under test: splices
 //   Attenuation=<dB/km>             rules (optional; a file without them has Rules = null)
 //   ConnectorLoss=<dB per connector>
 //   SpliceLoss=<dB per splice>
-//   Loss=<fibre>,<wavelength nm>,<loss dB>    one line per fibre and wavelength
+//   Loss=<fiber>,<wavelength nm>,<loss dB>    one line per fiber and wavelength
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -18,7 +18,7 @@ namespace Jalvinor.CF.IO.OPM.Fbx
 	public class LossTestFile
 	{
 		public string FileName { get; set; }
-		/// <summary>Fibre under test: length in metres.</summary>
+		/// <summary>Fiber under test: length in metres.</summary>
 		public double Length { get; set; }
 		public int Connectors { get; set; }
 		public int Splices { get; set; }
@@ -83,7 +83,7 @@ namespace Jalvinor.CF.IO.OPM.Fbx
 					w.WriteLine("SpliceLoss=" + Str(Rules.SpliceLoss));
 				}
 				foreach (LossReading r in Readings)
-					w.WriteLine("Loss=" + r.Fibre + "," + Str(r.Wavelength) + "," + Str(r.Loss));
+					w.WriteLine("Loss=" + r.Fiber + "," + Str(r.Wavelength) + "," + Str(r.Loss));
 			}
 		}
 
@@ -100,7 +100,7 @@ namespace Jalvinor.CF.IO.OPM.Fbx
 
 	public class LossRules
 	{
-		/// <summary>Fibre attenuation in dB/km.</summary>
+		/// <summary>Fiber attenuation in dB/km.</summary>
 		public double Attenuation { get; set; }
 		/// <summary>Loss allowed per connector in dB.</summary>
 		public double ConnectorLoss { get; set; }
@@ -110,15 +110,15 @@ namespace Jalvinor.CF.IO.OPM.Fbx
 
 	public class LossReading
 	{
-		public int Fibre { get; set; }
+		public int Fiber { get; set; }
 		/// <summary>Wavelength in nm.</summary>
 		public double Wavelength { get; set; }
 		/// <summary>Measured loss in dB.</summary>
 		public double Loss { get; set; }
 
-		public LossReading(int fibre, double wavelength, double loss)
+		public LossReading(int fiber, double wavelength, double loss)
 		{
-			Fibre = fibre;
+			Fiber = fiber;
 			Wavelength = wavelength;
 			Loss = loss;
 		}

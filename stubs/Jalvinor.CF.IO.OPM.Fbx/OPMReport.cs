@@ -1,5 +1,5 @@
 // Working replacement for the outside OPM/OLTS report data class: one loaded loss-test file's results
-// (one row per fibre and wavelength: loss, limit and Pass/Fail), as the OLTS report prints them.
+// (one row per fiber and wavelength: loss, limit and Pass/Fail), as the OLTS report prints them.
 using System.Collections.Generic;
 
 namespace Jalvinor.CF.IO.OPM.Fbx
@@ -24,10 +24,10 @@ namespace Jalvinor.CF.IO.OPM.Fbx
 		}
 	}
 
-	/// <summary>One fibre at one wavelength: measured loss, allowed loss and the result.</summary>
+	/// <summary>One fiber at one wavelength: measured loss, allowed loss and the result.</summary>
 	public class OPMReportRow
 	{
-		public int Fibre { get; set; }
+		public int Fiber { get; set; }
 		public double Wavelength { get; set; }
 		public double Loss { get; set; }
 		public double Limit { get; set; }

@@ -2,7 +2,7 @@
 // The real file format is unknown: this reads and writes a plain text format of the program's own
 // that stands in for it. Format (text, one entry a line, numbers in invariant culture, blank lines
 // and lines starting with '#' are skipped):
-//   Power=<fibre>,<wavelength nm>,<power dBm>,<reference dBm>    one line per fibre and wavelength
+//   Power=<fiber>,<wavelength nm>,<power dBm>,<reference dBm>    one line per fiber and wavelength
 using System.Collections.Generic;
 using System.IO;
 
@@ -28,7 +28,7 @@ namespace Jalvinor.CF.IO.OPM.Fbx
 					continue;
 				string[] parts = line.Substring(6).Split(',');
 				PowerReading r = new PowerReading();
-				r.Fibre = (int)LossTestFile.Num(parts[0]);
+				r.Fiber = (int)LossTestFile.Num(parts[0]);
 				r.Wavelength = LossTestFile.Num(parts[1]);
 				r.Power = LossTestFile.Num(parts[2]);
 				r.Reference = LossTestFile.Num(parts[3]);
@@ -43,7 +43,7 @@ namespace Jalvinor.CF.IO.OPM.Fbx
 			{
 				w.WriteLine("# TRM power meter readings (the program's own text format)");
 				foreach (PowerReading r in Readings)
-					w.WriteLine("Power=" + r.Fibre + "," + LossTestFile.Str(r.Wavelength) + "," +
+					w.WriteLine("Power=" + r.Fiber + "," + LossTestFile.Str(r.Wavelength) + "," +
 						LossTestFile.Str(r.Power) + "," + LossTestFile.Str(r.Reference));
 			}
 		}
@@ -51,7 +51,7 @@ namespace Jalvinor.CF.IO.OPM.Fbx
 
 	public class PowerReading
 	{
-		public int Fibre { get; set; }
+		public int Fiber { get; set; }
 		/// <summary>Wavelength in nm.</summary>
 		public double Wavelength { get; set; }
 		/// <summary>Measured power in dBm.</summary>

@@ -1,5 +1,5 @@
-// Plain stand-in for the Jalvinor software licensing library (outside library and licence
-// server, not to be had here). It ALWAYS refuses: the current licence is never valid, and every
+// Plain stand-in for the Jalvinor software licensing library (outside library and license
+// server, not to be had here). It ALWAYS refuses: the current license is never valid, and every
 // activation is refused. There is no key format and no way to pass it.
 namespace Jalvinor.SoftwareLicensing
 {
@@ -54,7 +54,7 @@ namespace Jalvinor.SoftwareLicensing
 		public string LicenseFilePath { get; set; }
 
 		/// <summary>
-		/// Looks for the product's licence in LicenseFilePath; the stand-in never finds a valid one.
+		/// Looks for the product's license in LicenseFilePath; the stand-in never finds a valid one.
 		/// </summary>
 		public void GetProductLicense(string product, string version, bool searchCommon)
 		{
@@ -66,11 +66,11 @@ namespace Jalvinor.SoftwareLicensing
 		}
 
 		/// <summary>
-		/// Tries to activate the licence in the given file. Always refused; returns the reason.
+		/// Tries to activate the license in the given file. Always refused; returns the reason.
 		/// </summary>
 		public bool Activate(string licenseFile, out string message)
 		{
-			message = "The licence could not be activated: no licence server can be reached.";
+			message = "The license could not be activated: no license server can be reached.";
 			return false;
 		}
 	}

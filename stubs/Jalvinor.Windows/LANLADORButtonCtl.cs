@@ -29,12 +29,6 @@ namespace Jalvinor.Windows.Controls
 			BackgroundImageLayout = ImageLayout.Stretch;
 			mPictureBox.Click += Part_Click;
 			mCaption.Click += Part_Click;
-			mPictureBox.MouseEnter += Part_MouseEnter;
-			mCaption.MouseEnter += Part_MouseEnter;
-			mPictureBox.MouseLeave += Part_MouseLeave;
-			mCaption.MouseLeave += Part_MouseLeave;
-			mPictureBox.MouseDown += Part_MouseDown;
-			mCaption.MouseDown += Part_MouseDown;
 		}
 
 		/// <summary>The picture part (the main window gives it the button's tooltip).</summary>
@@ -106,21 +100,6 @@ namespace Jalvinor.Windows.Controls
 		private void Part_Click(object sender, EventArgs e)
 		{
 			OnClick(e);
-		}
-
-		private void Part_MouseEnter(object sender, EventArgs e)
-		{
-			CurrentButtonState = ButtonState.Active;
-		}
-
-		private void Part_MouseLeave(object sender, EventArgs e)
-		{
-			CurrentButtonState = ButtonState.Inactive;
-		}
-
-		private void Part_MouseDown(object sender, MouseEventArgs e)
-		{
-			CurrentButtonState = ButtonState.Down;
 		}
 	}
 }

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
@@ -37,11 +36,9 @@ namespace Jalvinor.Windows
 			return links;
 		}
 
-		/// <summary>Opens the URL; a local path that does not exist fails at once, as the Windows shell does.</summary>
+		/// <summary>Opens the URL with the system's handler.</summary>
 		public void Launch()
 		{
-			if (Path.IsPathRooted(Url) && !File.Exists(Url) && !Directory.Exists(Url))
-				throw new FileNotFoundException("The file " + Url + " was not found.", Url);
 			Process.Start(Url);
 		}
 	}

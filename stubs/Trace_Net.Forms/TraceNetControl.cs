@@ -35,11 +35,11 @@ namespace Trace_Net.Forms
 		public static readonly string[] SaveStyles = { "Telcordia .sor, name of your choice", "Telcordia .sor in the job/route/cable folders" };
 
 		private TraceGraph mGraph = new TraceGraph();
-		private int mActive = -1;
-		private int mCurrentEvent = -1;
-		private double mHZoom = 1, mVZoom = 1, mLastHZoom = 1, mLastVZoom = 1;
-		private bool mCursorsShown;
-		private double mCursorA, mCursorB;
+		private int mnActive = -1;
+		private int mnCurrentEvent = -1;
+		private double mfHZoom = 1, mfVZoom = 1, mfLastHZoom = 1, mfLastVZoom = 1;
+		private bool mbCursorsShown;
+		private double mfCursorA, mfCursorB;
 		private DistanceUnitTypes mUnits;
 		private Stack<List<CEvent>> mUndo = new Stack<List<CEvent>>();
 		private ToolStripMenuItem mEventMenu, mLossMenu;
@@ -75,9 +75,9 @@ namespace Trace_Net.Forms
 			return mGraph;
 		}
 
-		private CTrace Active { get { return mActive < 0 ? null : mGraph.Traces[mActive]; } }
+		private CTrace Active { get { return mnActive < 0 ? null : mGraph.Traces[mnActive]; } }
 
-		private CEvent CurrentEvent { get { return Active != null && mCurrentEvent >= 0 ? Active.Events[mCurrentEvent] : null; } }
+		private CEvent CurrentEvent { get { return Active != null && mnCurrentEvent >= 0 ? Active.Events[mnCurrentEvent] : null; } }
 
 		/// <summary>True when the active trace sits in a cable (.cbl) folder of the results structure.</summary>
 		public bool IsStructuredData
@@ -103,7 +103,7 @@ namespace Trace_Net.Forms
 		public void DoExit()
 		{
 			mGraph.Traces.Clear();
-			mActive = -1;
+			mnActive = -1;
 			DataChanged = false;
 		}
 
@@ -141,7 +141,7 @@ namespace Trace_Net.Forms
 			}
 			trace.TraceMode = mode;
 			mGraph.Traces.Add(trace);
-			if (mode != TraceModes.Baseline || mActive < 0)
+			if (mode != TraceModes.Baseline || mnActive < 0)
 			{
 				SetActive(mGraph.Traces.Count - 1);
 			}
@@ -173,8 +173,8 @@ namespace Trace_Net.Forms
 					Save(trace, trace.Filename);
 				}
 			}
-			mGraph.Traces.RemoveAt(mActive);
-			SetActive(Math.Min(mActive, mGraph.Traces.Count - 1));
+			mGraph.Traces.RemoveAt(mnActive);
+			SetActive(Math.Min(mnActive, mGraph.Traces.Count - 1));
 			UpdateDataChanged();
 			UpdateMenus();
 			Invalidate();
@@ -305,65 +305,65 @@ namespace Trace_Net.Forms
 			switch (command)
 			{
 				case "PrevFile":
-					SetActive(Math.Max(0, mActive - 1));
+					SetActive(Math.Max(0, mnActive - 1));
 					break;
 				case "NextFile":
-					SetActive(Math.Min(mGraph.Traces.Count - 1, mActive + 1));
+					SetActive(Math.Min(mGraph.Traces.Count - 1, mnActive + 1));
 					break;
 				case "HorizPlus":
-					mHZoom *= 2;
+					mfHZoom *= 2;
 					break;
 				case "HorizMinus":
-					mHZoom = Math.Max(1, mHZoom / 2);
+					mfHZoom = Math.Max(1, mfHZoom / 2);
 					break;
 				case "VertPlus":
-					mVZoom *= 2;
+					mfVZoom *= 2;
 					break;
 				case "VertMinus":
-					mVZoom = Math.Max(1, mVZoom / 2);
+					mfVZoom = Math.Max(1, mfVZoom / 2);
 					break;
 				case "UnZoom":
-					mLastHZoom = mHZoom;
-					mLastVZoom = mVZoom;
-					mHZoom = mVZoom = 1;
+					mfLastHZoom = mfHZoom;
+					mfLastVZoom = mfVZoom;
+					mfHZoom = mfVZoom = 1;
 					break;
 				case "ReZoom":
-					mHZoom = mLastHZoom;
-					mVZoom = mLastVZoom;
+					mfHZoom = mfLastHZoom;
+					mfVZoom = mfLastVZoom;
 					break;
 				case "PrevEvent":
-					mCurrentEvent = Math.Max(Math.Min(0, trace.Events.Count - 1), mCurrentEvent - 1);
+					mnCurrentEvent = Math.Max(Math.Min(0, trace.Events.Count - 1), mnCurrentEvent - 1);
 					break;
 				case "NextEvent":
-					mCurrentEvent = Math.Min(trace.Events.Count - 1, mCurrentEvent + 1);
+					mnCurrentEvent = Math.Min(trace.Events.Count - 1, mnCurrentEvent + 1);
 					break;
 				case "A-B Cursor":
-					mCursorsShown = !mCursorsShown;
+					mbCursorsShown = !mbCursorsShown;
 					break;
 				case "AddEvent":
-					CEvent added = new CEvent { Position = mCursorA, Type = "0A9999" };
+					CEvent added = new CEvent { Position = mfCursorA, Type = "0A9999" };
 					int at = 0;
-					while (at < trace.Events.Count && trace.Events[at].Position <= mCursorA)
+					while (at < trace.Events.Count && trace.Events[at].Position <= mfCursorA)
 					{
 						at++;
 					}
 					trace.Events.Insert(at, added);
-					mCurrentEvent = at;
+					mnCurrentEvent = at;
 					MarkChanged();
 					break;
 				case "DeleteEvent":
 					if (CurrentEvent != null)
 					{
 						mUndo.Push(new List<CEvent>(trace.Events));
-						trace.Events.RemoveAt(mCurrentEvent);
-						mCurrentEvent = Math.Min(mCurrentEvent, trace.Events.Count - 1);
+						trace.Events.RemoveAt(mnCurrentEvent);
+						mnCurrentEvent = Math.Min(mnCurrentEvent, trace.Events.Count - 1);
 						MarkChanged();
 					}
 					break;
 				case "DeleteAllEvents":
 					mUndo.Push(new List<CEvent>(trace.Events));
 					trace.Events.Clear();
-					mCurrentEvent = -1;
+					mnCurrentEvent = -1;
 					MarkChanged();
 					break;
 				case "RestoreEvent":
@@ -371,7 +371,7 @@ namespace Trace_Net.Forms
 					{
 						trace.Events.Clear();
 						trace.Events.AddRange(mUndo.Pop());
-						mCurrentEvent = Math.Min(mCurrentEvent, trace.Events.Count - 1);
+						mnCurrentEvent = Math.Min(mnCurrentEvent, trace.Events.Count - 1);
 						MarkChanged();
 					}
 					break;
@@ -379,7 +379,7 @@ namespace Trace_Net.Forms
 				case "ReCalc":
 					trace.Events.Clear();
 					trace.FileEvents.ForEach(ev => trace.Events.Add(ev.Clone()));
-					mCurrentEvent = -1;
+					mnCurrentEvent = -1;
 					mUndo.Clear();
 					MarkChanged();
 					break;
@@ -433,15 +433,15 @@ namespace Trace_Net.Forms
 
 		private void SetActive(int index)
 		{
-			if (index != mActive)
+			if (index != mnActive)
 			{
 				mUndo.Clear();
 			}
-			mActive = index;
-			mCurrentEvent = -1;
+			mnActive = index;
+			mnCurrentEvent = -1;
 			double span = Span();
-			mCursorA = span / 4;
-			mCursorB = span * 3 / 4;
+			mfCursorA = span / 4;
+			mfCursorB = span * 3 / 4;
 		}
 
 		private void MarkChanged()
@@ -516,8 +516,8 @@ namespace Trace_Net.Forms
 
 			// Visible window: the zoom shrinks it around the current event (else cursor A) and the middle level.
 			double span = Span();
-			double width = span / mHZoom;
-			double centre = CurrentEvent != null ? CurrentEvent.Position : mCursorA;
+			double width = span / mfHZoom;
+			double centre = CurrentEvent != null ? CurrentEvent.Position : mfCursorA;
 			double x0 = Math.Max(0, Math.Min(span - width, centre - width / 2));
 			double min = double.MaxValue, max = double.MinValue;
 			foreach (CTrace t in mGraph.Traces)
@@ -533,7 +533,7 @@ namespace Trace_Net.Forms
 				min -= 1;
 				max += 1;
 			}
-			double height = (max - min) / mVZoom;
+			double height = (max - min) / mfVZoom;
 			double y0 = (max + min) / 2 - height / 2;
 			Func<double, float> px = x => (float)(plot.Left + (x - x0) / width * plot.Width);
 			Func<double, float> py = y => (float)(plot.Bottom - (y - y0) / height * plot.Height);
@@ -551,8 +551,8 @@ namespace Trace_Net.Forms
 				{
 					points.Add(new PointF(px(i * t.SampleSpacing), py(t.DataPoints[i])));
 				}
-				Color colour = t == active ? Color.Blue : ((CDrawnTrace)t).TraceMode == TraceModes.Baseline ? Color.Green : Color.Gray;
-				using (Pen pen = new Pen(colour))
+				Color color = t == active ? Color.Blue : ((CDrawnTrace)t).TraceMode == TraceModes.Baseline ? Color.Green : Color.Gray;
+				using (Pen pen = new Pen(color))
 				{
 					g.DrawLines(pen, points.ToArray());
 				}
@@ -561,23 +561,23 @@ namespace Trace_Net.Forms
 			{
 				float x = px(active.Events[i].Position);
 				float y = py(Level(active, active.Events[i].Position));
-				g.DrawLine(i == mCurrentEvent ? Pens.Red : Pens.Black, x, y - 12, x, y + 12);
+				g.DrawLine(i == mnCurrentEvent ? Pens.Red : Pens.Black, x, y - 12, x, y + 12);
 				g.DrawString((i + 1).ToString(), Font, Brushes.Black, x + 2, y - 24);
 			}
-			if (mCursorsShown)
+			if (mbCursorsShown)
 			{
-				g.DrawLine(Pens.Orange, px(mCursorA), plot.Top, px(mCursorA), plot.Bottom);
-				g.DrawLine(Pens.Purple, px(mCursorB), plot.Top, px(mCursorB), plot.Bottom);
-				g.DrawString("A", Font, Brushes.Orange, px(mCursorA) + 2, plot.Top + 2);
-				g.DrawString("B", Font, Brushes.Purple, px(mCursorB) + 2, plot.Top + 2);
+				g.DrawLine(Pens.Orange, px(mfCursorA), plot.Top, px(mfCursorA), plot.Bottom);
+				g.DrawLine(Pens.Purple, px(mfCursorB), plot.Top, px(mfCursorB), plot.Bottom);
+				g.DrawString("A", Font, Brushes.Orange, px(mfCursorA) + 2, plot.Top + 2);
+				g.DrawString("B", Font, Brushes.Purple, px(mfCursorB) + 2, plot.Top + 2);
 			}
 			g.ResetClip();
 
 			string text = Path.GetFileName(active.Filename) + (active.IsDirty ? " *" : "");
-			if (mCursorsShown)
+			if (mbCursorsShown)
 			{
-				text += string.Format("   A: {0:0.###}  B: {1:0.###}  A-B: {2:0.###} {3}   {4:0.###} dB", Distance.FromMeters(mCursorA, mUnits),
-					Distance.FromMeters(mCursorB, mUnits), Distance.FromMeters(mCursorB - mCursorA, mUnits), mUnits, Level(active, mCursorA) - Level(active, mCursorB));
+				text += string.Format("   A: {0:0.###}  B: {1:0.###}  A-B: {2:0.###} {3}   {4:0.###} dB", Distance.FromMeters(mfCursorA, mUnits),
+					Distance.FromMeters(mfCursorB, mUnits), Distance.FromMeters(mfCursorB - mfCursorA, mUnits), mUnits, Level(active, mfCursorA) - Level(active, mfCursorB));
 			}
 			g.DrawString(text, Font, Brushes.Black, 10, 10);
 		}

@@ -63,7 +63,7 @@ namespace Jalvinor.CF.OTDR.Logic
 		public int ResultsDirectionIdx { get; set; }
 		/// <summary>Wavelength, nm.</summary>
 		public double Wavelength { get; set; }
-		/// <summary>Group index of the fibre.</summary>
+		/// <summary>Group index of the fiber.</summary>
 		public double RefractiveIndex { get; set; }
 		/// <summary>Metres between two data points.</summary>
 		public double SampleSpacing { get; set; }
@@ -91,7 +91,7 @@ namespace Jalvinor.CF.OTDR.Logic
 			FileEvents = new List<CEvent>();
 		}
 
-		/// <summary>Fibre length, metres: the last event's position, else the span of the data points.</summary>
+		/// <summary>Fiber length, metres: the last event's position, else the span of the data points.</summary>
 		public double Length
 		{
 			get

@@ -5,7 +5,7 @@ using Jalvinor.SoftwareLicensing;
 namespace Jalvinor.TRM.License.Wizard
 {
 	/// <summary>
-	/// Shows the state of the current licence and the file it is read from.
+	/// Shows the state of the current license and the file it is read from.
 	/// </summary>
 	public class LicenseInfoDialog : Form
 	{

@@ -5,7 +5,7 @@ using Jalvinor.SoftwareLicensing;
 namespace Jalvinor.TRM.License.Wizard
 {
 	/// <summary>
-	/// Reminds the user of an evaluation licence: Yes enters a licence now, No continues.
+	/// Reminds the user of an evaluation license: Yes enters a license now, No continues.
 	/// </summary>
 	public class LicenseNagScreen : Form
 	{

@@ -6,7 +6,7 @@ using Jalvinor.SoftwareLicensing;
 namespace Jalvinor.TRM.License.Wizard
 {
 	/// <summary>
-	/// Tells the user that a licence is required and lets a licence file be activated.
+	/// Tells the user that a license is required and lets a license file be activated.
 	/// </summary>
 	public class TRMLicenseWizardForm : Form
 	{

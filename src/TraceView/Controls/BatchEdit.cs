@@ -12,7 +12,7 @@ namespace Jalvinor.TRM.TraceView.Controls
 {
 	/// <summary>
 	/// Lists every trace of the current cable folder with its information. Job, cable, ends and
-	/// fibre number can be edited on several rows; Apply saves each changed trace.
+	/// fiber number can be edited on several rows; Apply saves each changed trace.
 	/// </summary>
 	public class BatchEdit : UserControl
 	{
