@@ -271,7 +271,7 @@ namespace Jalvinor.TRM.Tests
 		}
 
 		[Fact]
-		public void ExportWritesTheChosenJobFolderIntoAZip()
+		public void ExportWritesTheTickedJobFolderIntoAZip()
 		{
 			string results;
 			string root = Setup(out results, "Job A", "Job B");
@@ -282,7 +282,9 @@ namespace Jalvinor.TRM.Tests
 				ResultsExplorer explorer = f as ResultsExplorer;
 				if (explorer != null)
 				{
-					explorer.Results.Tree.SelectedNode = Node(explorer.Results.Tree.Nodes, Path.Combine(results, "Job B.job"));
+					// The ticked job is exported, not the highlighted route of another job.
+					explorer.Results.Tree.SelectedNode = Node(explorer.Results.Tree.Nodes, Path.Combine(results, "Job A.job", "A_B.rte"));
+					Node(explorer.Results.Tree.Nodes, Path.Combine(results, "Job B.job")).Checked = true;
 					Modal.Click(explorer, "Select");
 					return true;
 				}

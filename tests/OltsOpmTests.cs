@@ -56,7 +56,7 @@ namespace Jalvinor.TRM.Tests
 			{
 				if (!(f is ResultsExplorer))
 					return false;
-				Modal.All<Button>(f).First(b => b.Text != "Cancel").PerformClick();
+				Priv.Get<Button>(f, "mSelectButton").PerformClick();
 				return true;
 			}))
 			{

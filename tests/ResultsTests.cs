@@ -8,6 +8,7 @@ using Jalvinor.CF.Settings;
 using Jalvinor.CF.TestData;
 using Jalvinor.TRM.DataSelection;
 using Jalvinor.TRM.OPMEdit;
+using Jalvinor.Windows;
 using Jalvinor.Windows.Controls;
 using Jalvinor.Windows.Controls.ResultsManager;
 using Trace_Net.Forms;
@@ -18,6 +19,7 @@ namespace Jalvinor.TRM.Tests
 	public class ResultsTests
 	{
 		private string mCable, mSor1, mSor2, mAtd, mFbx;
+		private readonly List<string> mOutside = new List<string>();
 
 		/// <summary>
 		/// Makes a job/route/cable folder with two traces and the sample .atd/.fbx files, and stores the
@@ -52,14 +54,17 @@ namespace Jalvinor.TRM.Tests
 			return null;
 		}
 
-		/// <summary>Answers the Results Explorer: records its selection, then selects path and clicks Select (null: Cancel).</summary>
-		private static IDisposable Pick(string path, List<string> seen = null)
+		/// <summary>
+		/// Answers the Results Explorer: notes the buttons drawn outside it, then selects path and clicks
+		/// Select (null: Cancel).
+		/// </summary>
+		private IDisposable Pick(string path)
 		{
 			return Modal.Answer(f =>
 			{
 				ResultsExplorer ex = f as ResultsExplorer;
 				if (ex == null) return false;
-				if (seen != null) seen.Add(ex.Results.ActiveItem == null ? null : ex.Results.ActiveItem.Filename);
+				mOutside.AddRange(Modal.All<Button>(ex).Where(b => !ex.ClientRectangle.Contains(ex.RectangleToClient(b.RectangleToScreen(b.ClientRectangle)))).Select(b => b.Text));
 				if (path == null)
 				{
 					Modal.Click(ex, "Cancel");
@@ -69,6 +74,22 @@ namespace Jalvinor.TRM.Tests
 				Priv.Get<Button>(ex, "mSelectButton").PerformClick();
 				return true;
 			});
+		}
+
+		/// <summary>Picks a folder in the folder browser: My Computer, the file system's root, then each part of the path.</summary>
+		private static void ChooseFolder(Form dialog, string path)
+		{
+			TreeView tree = Modal.All<TreeView>(dialog).Single();
+			TreeNode node = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "My Computer");
+			node.Expand();
+			node = node.Nodes[0];
+			foreach (string part in path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				node.Expand();
+				node = node.Nodes.Cast<TreeNode>().First(n => n.Text == part);
+			}
+			tree.SelectedNode = node;
+			Modal.Click(dialog, "OK");
 		}
 
 		private static void Run(Func<IDisposable> answer, Action action)
@@ -123,7 +144,7 @@ namespace Jalvinor.TRM.Tests
 		{
 			Ui.Run(() =>
 			{
-				Setup();
+				string root = Setup();
 				MainForm form = TestEnv.NewMainForm();
 				try
 				{
@@ -131,30 +152,56 @@ namespace Jalvinor.TRM.Tests
 					Assert.Equal("tabTraceEditor", Tab(form));
 					Assert.Contains(mSor2, Traces(form));
 
-					GoHome(form);
-					Run(() => Pick(mAtd), () => Priv.Get<ToolStripMenuItem>(form, "viewResultsToolStripMenuItem").PerformClick());
+					// A cable folder holding traces, an .atd and an .fbx opens in the editor of the tab it is
+					// opened from: the OLTS tab's File > Open, the OPM tab's toolbar Open.
+					Priv.Get<ToolStripMenuItem>(form, "oLTSViewerEditorToolStripMenuItem").PerformClick();
+					Run(() => Pick(mCable), () => Priv.Get<ToolStripMenuItem>(form, "openToolStripMenuItem").PerformClick());
 					Assert.Equal("tabRulesEditor", Tab(form));
 					Assert.True(RulesHas(form, mAtd));
 
 					GoHome(form);
-					Run(() => Pick(mFbx), () => Priv.Get<ToolStripMenuItem>(form, "openToolStripMenuItem").PerformClick());
+					Run(() => Pick(mFbx), () => Priv.Get<ToolStripMenuItem>(form, "viewResultsToolStripMenuItem").PerformClick());
 					Assert.Equal("tabOPMEditor", Tab(form));
 					Assert.True(OpmRows(form) > 0);
-
-					// From the OPM tab (toolbar shown) a cable folder holding an .fbx: its first trace opens in the
-					// trace editor and its .atd in the rules editor.
+					Priv.Get<ToolStripMenuItem>(form, "closeToolStripMenuItem").PerformClick();
 					ToolStripItem open = Modal.All<ToolStrip>(Priv.Get<Control>(form, "_Main_Toolbars_Dock_Area_Top"))
 						.SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "Open");
 					Run(() => Pick(mCable), () => open.PerformClick());
-					Assert.Equal("tabTraceEditor", Tab(form));
-					Assert.Contains(mSor1, Traces(form));
-					Assert.True(RulesHas(form, mAtd));
+					Assert.Equal("tabOPMEditor", Tab(form));
+					Assert.True(OpmRows(form) > 0);
 
-					List<string> before = Traces(form);
 					Run(() => Pick(null), () => Priv.Get<ToolStripMenuItem>(form, "viewResultsToolStripMenuItem").PerformClick());
-					Assert.Equal("tabTraceEditor", Tab(form));
-					Assert.Equal(before, Traces(form));
+					Assert.Equal("tabOPMEditor", Tab(form));
 					Assert.Equal(mCable, SettingsStore.Get("LastPath", ""));
+					Assert.Empty(mOutside);
+
+					// After a loose trace from the recent files the explorer shows only its folder, until
+					// Browse... picks the folder that holds the jobs.
+					string loose = Path.Combine(root, "loose", "t7.sor");
+					SorTestFiles.Write(loose, cableId: "C7", fiber: 7);
+					MRUToolStripItem mru = Priv.Get<MRUToolStripItem>(form, "mruToolStripItem1");
+					mru.AddFile(loose);
+					mru.MruItem.Owner.Items.Cast<ToolStripItem>().First(i => loose.Equals(i.Tag)).PerformClick();
+					List<string> shown = new List<string>();
+					Run(() => Modal.Answer(f =>
+					{
+						if (f.Text == "Browse For Folder")
+						{
+							ChooseFolder(f, root);
+							return true;
+						}
+						ResultsExplorer ex = f as ResultsExplorer;
+						if (ex == null) return false;
+						shown.Add(string.Join(",", ex.Results.Tree.Nodes.Cast<TreeNode>().Select(n => n.Text)));
+						Modal.Click(ex, "Browse...");
+						shown.Add(string.Join(",", ex.Results.Tree.Nodes.Cast<TreeNode>().Select(n => n.Text)));
+						ex.Results.Tree.SelectedNode = Find(ex.Results.Tree.Nodes, mSor2);
+						Priv.Get<Button>(ex, "mSelectButton").PerformClick();
+						return true;
+					}), () => Priv.Get<ToolStripMenuItem>(form, "viewResultsToolStripMenuItem").PerformClick());
+					Assert.DoesNotContain("Job A", shown[0]);
+					Assert.Contains("Job A", shown[1]);
+					Assert.Contains(mSor2, Traces(form));
 				}
 				finally
 				{

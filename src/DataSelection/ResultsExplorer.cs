@@ -29,11 +29,14 @@ namespace Jalvinor.TRM.DataSelection
 			Results.Tree.AfterSelect += delegate { UpdateSelectButton(); };
 			Results.Tree.AfterCheck += delegate { UpdateSelectButton(); };
 
-			Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+			// The panel starts as wide as the dialog, so that the right-anchored buttons keep their places.
+			Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 40, Width = ClientSize.Width };
+			Button browse = new Button { Text = "Browse...", Location = new Point(8, 8), Anchor = AnchorStyles.Top | AnchorStyles.Left };
+			browse.Click += mBrowseButton_Click;
 			mSelectButton = new Button { Text = "Select", Width = 120, Location = new Point(205, 8), Anchor = AnchorStyles.Top | AnchorStyles.Right };
 			mSelectButton.Click += mSelectButton_Click;
 			Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(335, 8), Anchor = AnchorStyles.Top | AnchorStyles.Right };
-			buttons.Controls.AddRange(new Control[] { mSelectButton, cancel });
+			buttons.Controls.AddRange(new Control[] { browse, mSelectButton, cancel });
 			CancelButton = cancel;
 			Controls.Add(Results);
 			Controls.Add(buttons);
@@ -42,12 +45,17 @@ namespace Jalvinor.TRM.DataSelection
 
 		public ResultsManager2 Results { get; private set; }
 
-		/// <summary>What may be selected; ComputerData selects job folders, several at once with check boxes.</summary>
+		/// <summary>
+		/// What may be selected; ComputerData selects job folders, several at once with check boxes. Traces,
+		/// OLTS and OPM_Data also set the editor that opens the selection.
+		/// </summary>
 		public DDOpenType SelectType
 		{
 			set
 			{
 				mSelectType = value;
+				OpenType = value == DDOpenType.Traces ? DDOpenType.TraceEditor : value == DDOpenType.OLTS ? DDOpenType.RulesEditor
+					: value == DDOpenType.OPM_Data ? DDOpenType.PowersEditor : OpenType;
 				Results.Tree.CheckBoxes = value == DDOpenType.ComputerData;
 				UpdateSelectButton();
 			}
@@ -58,12 +66,12 @@ namespace Jalvinor.TRM.DataSelection
 			set { mSelectButton.Text = value; }
 		}
 
-		/// <summary>The selected node's item (with check boxes and none selected, the first checked one).</summary>
+		/// <summary>The selected node's item; with check boxes, the first checked one.</summary>
 		public TreeItem SelectedItem
 		{
 			get
 			{
-				if (Results.ActiveItem != null) return Results.ActiveItem;
+				if (Results.ActiveItem != null && !Results.Tree.CheckBoxes) return Results.ActiveItem;
 				List<TreeNode> nodes = Results.SelectedNodes;
 				return nodes.Count > 0 ? (TreeItem)nodes[0].Tag : null;
 			}
@@ -105,6 +113,21 @@ namespace Jalvinor.TRM.DataSelection
 			TreeNode node = Results.Tree.SelectedNode;
 			base.DestroyHandle();
 			if (!Results.IsDisposed) Results.Tree.SelectedNode = node;
+		}
+
+		/// <summary>Picks the folder that holds the results: it becomes LastPath and the tree is loaded from it.</summary>
+		private void mBrowseButton_Click(object sender, System.EventArgs e)
+		{
+			using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+			{
+				dialog.SelectedPath = SettingsBase.GetItem("LastPath");
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+				{
+					SettingsBase.SetItem("LastPath", dialog.SelectedPath);
+					Results.ReloadTree(false);
+					UpdateSelectButton();
+				}
+			}
 		}
 
 		private void mSelectButton_Click(object sender, System.EventArgs e)
