@@ -90,6 +90,20 @@ namespace Jalvinor.TRM.Tests
 			return Priv.Get<DataGridView>(Priv.Get<OPMEditorPlus>(form, "opmEditorPlus1").Editor, "mGrid");
 		}
 
+		/// <summary>
+		/// A key pressed on the focused control: the main window sees it first (KeyPreview) and the control
+		/// gets it unless the window handled it. Returns whether the window handled it.
+		/// </summary>
+		private static bool Key(MainForm form, Control focused, Keys key)
+		{
+			KeyEventArgs e = new KeyEventArgs(key);
+			Priv.Call(form, "OnKeyDown", e);
+			if (e.Handled)
+				return true;
+			Priv.Call(focused, "OnKeyDown", e);
+			return false;
+		}
+
 		/// <summary>Answers an edit dialog of the OLTS editor: sets its values, then OK.</summary>
 		private static bool EditGrid<T>(Form f, Action<T> change)
 		{
@@ -226,17 +240,30 @@ namespace Jalvinor.TRM.Tests
 				Assert.Equal("2.90", grid.Rows[1].Cells["Loss"].Value);
 				Assert.True(opm.DataChanged);
 
+				// The arrow keys move the grid's cell while the grid has the focus, else they are the tree's.
+				grid.Focus();
 				grid.CurrentCell = grid[0, 0];
-				Priv.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Down));
-				Priv.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Right));
+				Assert.True(Key(form, grid, Keys.Down));
+				Assert.True(Key(form, grid, Keys.Right));
 				Assert.Equal(1, grid.CurrentCell.RowIndex);
 				Assert.Equal(1, grid.CurrentCell.ColumnIndex);
+				TreeView tree = opm.Results.ResultsTree.Tree;
+				tree.Focus();
+				Assert.False(Key(form, tree, Keys.Down));
+				Assert.Equal(1, grid.CurrentCell.RowIndex);
+
+				// Delete removes the selected reading from its file.
+				grid.Focus();
+				grid.CurrentCell = grid[0, 2];
+				Key(form, grid, Keys.Delete);
+				Assert.Equal(2, grid.Rows.Count);
 
 				SelectInNextExplorer(other, () => Modal.All<Button>(opm.Editor).Single(b => b.Text == "Add Source").PerformClick());
-				Assert.Equal(6, grid.Rows.Count);
+				Assert.Equal(5, grid.Rows.Count);
 
 				Menu(form, "saveToolStripMenuItem");
 				Assert.False(opm.DataChanged);
+				Assert.Equal(2, PowerFile.Load(fbx).Readings.Count);
 				Assert.Equal(-9.0, PowerFile.Load(fbx).Readings[1].Reference);
 				Menu(form, "closeToolStripMenuItem");
 				Assert.Equal(0, grid.Rows.Count);

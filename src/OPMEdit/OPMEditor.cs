@@ -39,6 +39,7 @@ namespace Jalvinor.TRM.OPMEdit
 				column.ReadOnly = column.Name != "Reference";
 			mGrid.Columns["Reference"].ValueType = typeof(double);
 			mGrid.CellValueChanged += Grid_CellValueChanged;
+			mGrid.KeyDown += Grid_KeyDown;
 
 			Button addSource = new Button { Text = "Add Source", Dock = DockStyle.Top };
 			addSource.Click += delegate
@@ -51,11 +52,11 @@ namespace Jalvinor.TRM.OPMEdit
 		}
 
 		/// <summary>
-		/// Moves the grid's current cell for the arrow keys.
+		/// Moves the grid's current cell for the arrow keys while the grid has the focus.
 		/// </summary>
 		public void OnKeyPress(KeyEventArgs e)
 		{
-			if (mGrid.CurrentCell == null || mGrid.IsCurrentCellInEditMode)
+			if (!mGrid.Focused || mGrid.CurrentCell == null || mGrid.IsCurrentCellInEditMode)
 				return;
 			int row = mGrid.CurrentCell.RowIndex;
 			int col = mGrid.CurrentCell.ColumnIndex;
@@ -145,6 +146,27 @@ namespace Jalvinor.TRM.OPMEdit
 			mGrid.Rows[e.RowIndex].Cells["Loss"].Value = r.Loss.ToString("0.00");
 			if (!mChanged.Contains(file))
 				mChanged.Add(file);
+		}
+
+		/// <summary>
+		/// Delete removes the readings of the selected cells from their files.
+		/// </summary>
+		private void Grid_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode != Keys.Delete || mGrid.IsCurrentCellInEditMode)
+				return;
+			foreach (DataGridViewCell cell in mGrid.SelectedCells)
+			{
+				PowerReading r = (PowerReading)mGrid.Rows[cell.RowIndex].Tag;
+				PowerFile file = mData.Find(f => f.Readings.Contains(r));
+				if (file == null)
+					continue; // removed already through another cell of its row
+				file.Readings.Remove(r);
+				if (!mChanged.Contains(file))
+					mChanged.Add(file);
+			}
+			ShowData();
+			e.Handled = true;
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
@@ -26,7 +25,6 @@ namespace Jalvinor.TRM.TraceView.Controls
 
 		private readonly DataGridView mGrid = new DataGridView();
 		private readonly Button mApply = new Button();
-		private readonly List<CTrace> mTraces = new List<CTrace>();
 
 		public BatchEdit()
 		{
@@ -62,7 +60,6 @@ namespace Jalvinor.TRM.TraceView.Controls
 		public void DoBatchEdit()
 		{
 			mGrid.Rows.Clear();
-			mTraces.Clear();
 			string folder = CableFolder(SettingsBase.GetItem("LastPath"));
 			if (folder == null)
 			{
@@ -75,9 +72,10 @@ namespace Jalvinor.TRM.TraceView.Controls
 				try
 				{
 					CTrace trace = Trace_Net.General.OpenFile(file, true);
-					mTraces.Add(trace);
-					mGrid.Rows.Add(Path.GetFileName(file), trace.FiberNumber.ToString(), trace.JobSite, trace.CableID,
+					// Each row keeps its own trace, in whatever order the grid is sorted.
+					int row = mGrid.Rows.Add(Path.GetFileName(file), trace.FiberNumber.ToString(), trace.JobSite, trace.CableID,
 						trace.EndOneSite, trace.EndTwoSite, "");
+					mGrid.Rows[row].Tag = trace;
 				}
 				catch (Exception ex)
 				{
@@ -94,9 +92,9 @@ namespace Jalvinor.TRM.TraceView.Controls
 		{
 			DistanceUnitTypes units = TRMRegistry.DistanceUnits;
 			mGrid.Columns[COL_LENGTH].HeaderText = "Length (" + units + ")";
-			for (int i = 0; i < mTraces.Count; i++)
+			foreach (DataGridViewRow row in mGrid.Rows)
 			{
-				mGrid.Rows[i].Cells[COL_LENGTH].Value = Distance.FromMeters(mTraces[i].Length, units).ToString("0.000", CultureInfo.CurrentCulture);
+				row.Cells[COL_LENGTH].Value = Distance.FromMeters(((CTrace)row.Tag).Length, units).ToString("0.000", CultureInfo.CurrentCulture);
 			}
 		}
 
@@ -124,10 +122,10 @@ namespace Jalvinor.TRM.TraceView.Controls
 		private void mApply_Click(object sender, EventArgs e)
 		{
 			mGrid.EndEdit();
-			for (int i = 0; i < mTraces.Count; i++)
+			foreach (DataGridViewRow row in mGrid.Rows)
 			{
-				CTrace trace = mTraces[i];
-				DataGridViewCellCollection cells = mGrid.Rows[i].Cells;
+				CTrace trace = (CTrace)row.Tag;
+				DataGridViewCellCollection cells = row.Cells;
 				uint fiber;
 				if (!uint.TryParse(CellText(cells[COL_FIBER]), out fiber))
 				{
