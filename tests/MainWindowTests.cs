@@ -145,6 +145,9 @@ namespace Jalvinor.TRM.Tests
 				MainForm form = TestEnv.NewMainForm();
 				ClickTab(form, "tabTraceEditor");
 				Assert.Equal(ToolStripItemDisplayStyle.ImageAndText, ToolbarButtons(form)["Open"].DisplayStyle);
+				// With the text every tool stays within the window: a toolbar that does not fit starts a new row.
+				int width = F<Control>(form, "_Main_Toolbars_Dock_Area_Top").ClientSize.Width;
+				Assert.All(ToolbarButtons(form).Values, b => Assert.True(b.Owner.Left + b.Bounds.Right <= width, b.Name));
 
 				Menu(form, "viewToolbarText").PerformClick();
 

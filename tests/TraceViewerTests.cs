@@ -274,7 +274,9 @@ namespace Jalvinor.TRM.Tests
 				Menu(form, "zoomInVertically");
 				Tool(form, "VertPlus");
 				Tool(form, "VertMinus");
+				// Zoomed in, the trace in view is still drawn.
 				int zoomed = Pixels(v, Color.Blue);
+				Assert.True(zoomed > 100);
 				Assert.NotEqual(before, zoomed);
 				Menu(form, "unZoom");
 				Assert.Equal(before, Pixels(v, Color.Blue));

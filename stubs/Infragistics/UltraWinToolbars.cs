@@ -213,6 +213,7 @@ namespace Infragistics.Win.UltraWinToolbars
 	{
 		private DockedPosition mDockedPosition;
 		private UltraToolbarsManager mToolbarsManager;
+		private int mnArrangedWidth;
 
 		public DockedPosition DockedPosition
 		{
@@ -236,25 +237,29 @@ namespace Infragistics.Win.UltraWinToolbars
 			}
 		}
 
-		/// <summary>Places the strips: a row per DockedRow, left to right by DockedColumn.</summary>
+		/// <summary>
+		/// Places the strips: a row per DockedRow, left to right by DockedColumn; a strip that does not fit
+		/// in the width starts a new row.
+		/// </summary>
 		internal void Arrange(List<UltraToolbar> toolbars)
 		{
 			SuspendLayout();
 			Controls.Clear();
+			mnArrangedWidth = Width;
 			int top = 0;
 			int left = 0;
 			int rowHeight = 0;
 			int row = int.MinValue;
 			foreach (UltraToolbar toolbar in toolbars)
 			{
-				if (toolbar.DockedRow != row)
+				Size size = toolbar.Strip.GetPreferredSize(Size.Empty);
+				if (toolbar.DockedRow != row || (left > 0 && left + size.Width > Width))
 				{
 					top += rowHeight;
 					left = 0;
 					rowHeight = 0;
 					row = toolbar.DockedRow;
 				}
-				Size size = toolbar.Strip.GetPreferredSize(Size.Empty);
 				toolbar.Strip.Bounds = new Rectangle(left, top, size.Width, size.Height);
 				Controls.Add(toolbar.Strip);
 				left += size.Width;
@@ -264,6 +269,14 @@ namespace Infragistics.Win.UltraWinToolbars
 			if (mDockedPosition == DockedPosition.Left || mDockedPosition == DockedPosition.Right)
 				Width = 0;
 			ResumeLayout();
+		}
+
+		/// <summary>A new width places the strips again.</summary>
+		protected override void OnResize(EventArgs e)
+		{
+			base.OnResize(e);
+			if (mToolbarsManager != null && Width != mnArrangedWidth)
+				mToolbarsManager.UpdateButtons();
 		}
 	}
 

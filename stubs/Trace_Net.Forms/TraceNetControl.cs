@@ -514,18 +514,25 @@ namespace Trace_Net.Forms
 			Rectangle plot = new Rectangle(40, 40, Math.Max(1, Width - 60), Math.Max(1, Height - 70));
 			g.DrawRectangle(Pens.LightGray, plot);
 
-			// Visible window: the zoom shrinks it around the current event (else cursor A) and the middle level.
+			// Visible window: the zoom shrinks it around the current event (else cursor A) and around the
+			// middle level of the points in that horizontal range, within the data's range.
 			double span = Span();
 			double width = span / mfHZoom;
 			double centre = CurrentEvent != null ? CurrentEvent.Position : mfCursorA;
 			double x0 = Math.Max(0, Math.Min(span - width, centre - width / 2));
 			double min = double.MaxValue, max = double.MinValue;
+			List<double> visible = new List<double>();
 			foreach (CTrace t in mGraph.Traces)
 			{
-				foreach (double d in t.DataPoints)
+				for (int i = 0; i < t.DataPoints.Count; i++)
 				{
+					double d = t.DataPoints[i];
 					min = Math.Min(min, d);
 					max = Math.Max(max, d);
+					if (i * t.SampleSpacing >= x0 && i * t.SampleSpacing <= x0 + width)
+					{
+						visible.Add(d);
+					}
 				}
 			}
 			if (min >= max)
@@ -534,7 +541,9 @@ namespace Trace_Net.Forms
 				max += 1;
 			}
 			double height = (max - min) / mfVZoom;
-			double y0 = (max + min) / 2 - height / 2;
+			visible.Sort();
+			double middle = visible.Count > 0 ? visible[visible.Count / 2] : (max + min) / 2;
+			double y0 = Math.Max(min, Math.Min(max - height, middle - height / 2));
 			Func<double, float> px = x => (float)(plot.Left + (x - x0) / width * plot.Width);
 			Func<double, float> py = y => (float)(plot.Bottom - (y - y0) / height * plot.Height);
 
