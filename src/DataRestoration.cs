@@ -82,7 +82,7 @@ namespace Jalvinor.TRM
                 if (ipos > 0)
                 {
                     sPath = sPath.Substring(0, ipos);
-                    ipos = sPath.LastIndexOf("\\");
+                    ipos = sPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     if (ipos > 0) sPath = sPath.Substring(0, ipos);
                 }
             }

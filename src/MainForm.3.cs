@@ -192,7 +192,7 @@ namespace Jalvinor.TRM {
                     if (i < 0) i = sStartFolder.ToLower().IndexOf(".cbl");
                     if (i > 0) {
                         sStartFolder = sStartFolder.Substring(0,i);
-                        i = sStartFolder.LastIndexOf("\\");
+                        i = sStartFolder.LastIndexOf(Path.DirectorySeparatorChar);
                         if(i > 0) sStartFolder = sStartFolder.Substring(0,i);
                     }
                 }

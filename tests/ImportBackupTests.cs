@@ -106,7 +106,7 @@ namespace Jalvinor.TRM.Tests
 			Directory.CreateDirectory(Path.Combine(media, "USB STICK"));
 			SettingsStore.Set("UsbMountFolder", media);
 			List<string> listed = null;
-			string destination = null, explorerAt = null;
+			string destination = null, explorerAt = null, refusal = null;
 
 			Menu("importDataToolStripMenuItem", (form, f) =>
 			{
@@ -116,8 +116,19 @@ namespace Jalvinor.TRM.Tests
 					listed = list.Items.Cast<string>().ToList();
 					for (int i = 0; i < list.Items.Count; i++)
 						list.SetItemChecked(i, true);
-					destination = Modal.All<TextBox>(f).Single().Text;
+					// An empty "Copy into" is refused; the wizard stays open.
+					TextBox into = Modal.All<TextBox>(f).Single();
+					destination = into.Text;
+					into.Text = "";
 					Modal.Click(f, "Import");
+					into.Text = destination;
+					Modal.Click(f, "Import");
+					return true;
+				}
+				if (f.GetType().Name == "MessageBoxForm")
+				{
+					refusal = Modal.Text(f);
+					Modal.Click(f, "OK");
 					return true;
 				}
 				ResultsExplorer explorer = f as ResultsExplorer;
@@ -129,6 +140,7 @@ namespace Jalvinor.TRM.Tests
 
 			Assert.Equal(new[] { "Job A.job", "Job B.job", "loose_001_1550.sor" }, listed);
 			Assert.Equal(results, destination);
+			Assert.Contains("folder to copy the results into", refusal);
 			Assert.True(File.Exists(Path.Combine(results, "Job A.job", "A_B.rte", "C1.cbl", "A-B-C1_001_1550.sor")));
 			Assert.True(File.Exists(Path.Combine(results, "Job B.job", "A_B.rte", "C1.cbl", "A-B-C1_001_1550.sor")));
 			Assert.True(File.Exists(Path.Combine(results, "loose_001_1550.sor")));
@@ -218,9 +230,10 @@ namespace Jalvinor.TRM.Tests
 				}
 				File.SetLastWriteTime(older, DateTime.Now.AddDays(-1));
 
-				// Restore all: the whole archive goes into the folder picked (seeded with the last one).
+				// Restore all: the whole archive goes into the folder picked, seeded with the folder above the
+				// last job (no restore yet).
 				List<string> shown = null;
-				SettingsStore.Set("LastRestoration", all);
+				SettingsStore.Set("LastPath", Path.Combine(all, "Second Visit.job"));
 				Menu("restoreDataToolStripMenuItem", (form, f) =>
 				{
 					if (f is RestoreData)
@@ -239,6 +252,8 @@ namespace Jalvinor.TRM.Tests
 				Assert.True(File.Exists(Path.Combine(all, "Job B.job", "A_B.rte", "C1.cbl", "A-B-C1_001_1550.sor")));
 
 				// Files list: checking "Job B.job/" checks every entry under it; OK extracts the checked ones.
+				string proposed = null;
+				SettingsStore.Set("LastRestoration", "");
 				Menu("restoreDataToolStripMenuItem", (form, f) =>
 				{
 					if (f is RestoreData)
@@ -255,6 +270,7 @@ namespace Jalvinor.TRM.Tests
 					list.SetItemChecked(job, true);
 					list.SelectedIndex = job;
 					Assert.Equal(list.Items.Cast<string>().Where(s => s.StartsWith("Job B.job/")), list.CheckedItems.Cast<string>());
+					proposed = Priv.Get<TextBox>(f, "txtPath").Text;
 					Priv.Get<TextBox>(f, "txtPath").Text = some;
 					Modal.Click(f, "OK");
 					Modal.Click(f, "Cancel");
@@ -262,6 +278,7 @@ namespace Jalvinor.TRM.Tests
 				});
 				Assert.True(File.Exists(Path.Combine(some, "Job B.job", "A_B.rte", "C1.cbl", "A-B-C1_001_1550.sor")));
 				Assert.False(Directory.Exists(Path.Combine(some, "Job A.job")));
+				Assert.Equal(all, proposed);
 				Assert.Equal(some, SettingsBase.GetItem("LastRestoration"));
 			}
 			finally

@@ -122,6 +122,11 @@ namespace Jalvinor.TRM.DataDownload.Wizard
 		{
 			if (lstItems.CheckedIndices.Count == 0)
 				return;
+			if (txtDestination.Text.Trim().Length == 0)
+			{
+				MessageBox.Show(this, "Choose the folder to copy the results into.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
 			Dictionary<int, object> jobs = new Dictionary<int, object>();
 			List<CTrace> traces = new List<CTrace>();
 			try
