@@ -365,7 +365,7 @@ namespace Jalvinor.TRM {
             }
             if (SettingsBase.GetItem("LastPath").Length == 0) {
                 string s = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath),"Sample Data");
-                SettingsBase.SetItem("LastPath",s + @"\");
+                SettingsBase.SetItem("LastPath",s + System.IO.Path.DirectorySeparatorChar);
             }
             if (Environment.GetCommandLineArgs().Length > 1) {
                 PreLoadTimer.Enabled = true;

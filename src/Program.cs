@@ -156,8 +156,8 @@ namespace Jalvinor.TRM
                                 {
                                     CopyDirectory(sSampleData, sExamplesDir);
 
-                                    // The trailing backslash is kept in the stored path.
-                                    SettingsBase.SetItem(SETTING_LAST_PATH, sExamplesDir + @"\");
+                                    // The trailing separator is kept in the stored path.
+                                    SettingsBase.SetItem(SETTING_LAST_PATH, sExamplesDir + Path.DirectorySeparatorChar);
                                 }
                                 catch
                                 {

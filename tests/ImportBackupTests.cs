@@ -280,6 +280,17 @@ namespace Jalvinor.TRM.Tests
 				Assert.False(Directory.Exists(Path.Combine(some, "Job A.job")));
 				Assert.Equal(all, proposed);
 				Assert.Equal(some, SettingsBase.GetItem("LastRestoration"));
+
+				// Fresh settings: the restore proposes the "Sample Data" folder beside the program, the default LastPath.
+				SettingsStore.Set("LastPath", "");
+				SettingsStore.Set("LastRestoration", "");
+				Menu("restoreDataToolStripMenuItem", (form, f) =>
+				{
+					if (f is DataRestoration) proposed = Priv.Get<TextBox>(f, "txtPath").Text;
+					Modal.Click(f, f is RestoreData ? "OK" : "Cancel");
+					return true;
+				});
+				Assert.Equal(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Sample Data"), Path.GetFullPath(proposed).TrimEnd(Path.DirectorySeparatorChar));
 			}
 			finally
 			{

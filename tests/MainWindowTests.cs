@@ -148,6 +148,12 @@ namespace Jalvinor.TRM.Tests
 				// With the text every tool stays within the window: a toolbar that does not fit starts a new row.
 				int width = F<Control>(form, "_Main_Toolbars_Dock_Area_Top").ClientSize.Width;
 				Assert.All(ToolbarButtons(form).Values, b => Assert.True(b.Owner.Left + b.Bounds.Right <= width, b.Name));
+				// In a narrower window a toolbar wider than the room keeps to it; the tools beyond are in its overflow.
+				form.Width = 800;
+				Ui.Pump(100);
+				width = F<Control>(form, "_Main_Toolbars_Dock_Area_Top").ClientSize.Width;
+				Assert.All(ToolbarButtons(form).Values, b => Assert.True(b.IsOnOverflow ? b.Owner.OverflowButton.Visible : b.Owner.Left + b.Bounds.Right <= width, b.Name));
+				Assert.Contains(ToolbarButtons(form).Values, b => b.IsOnOverflow);
 
 				Menu(form, "viewToolbarText").PerformClick();
 

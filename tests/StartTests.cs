@@ -67,7 +67,7 @@ namespace Jalvinor.TRM.Tests
 				Directory.Delete(source, true);
 			}
 
-			Assert.Equal(target + @"\", SettingsBase.GetItem("LastPath"));
+			Assert.Equal(target + Path.DirectorySeparatorChar, SettingsBase.GetItem("LastPath"));
 			Assert.True(File.Exists(Path.Combine(target, sample)));
 		}
 	}

@@ -239,7 +239,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		/// <summary>
 		/// Places the strips: a row per DockedRow, left to right by DockedColumn; a strip that does not fit
-		/// in the width starts a new row.
+		/// in the width starts a new row, and one wider than the room left shows its last tools in the overflow.
 		/// </summary>
 		internal void Arrange(List<UltraToolbar> toolbars)
 		{
@@ -260,6 +260,7 @@ namespace Infragistics.Win.UltraWinToolbars
 					rowHeight = 0;
 					row = toolbar.DockedRow;
 				}
+				size.Width = Math.Max(Math.Min(size.Width, Width - left), 0);
 				toolbar.Strip.Bounds = new Rectangle(left, top, size.Width, size.Height);
 				Controls.Add(toolbar.Strip);
 				left += size.Width;
@@ -378,6 +379,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		{
 			ToolStrip strip = new ToolStrip();
 			strip.Dock = DockStyle.None;
+			strip.AutoSize = false;
 			strip.GripStyle = ToolStripGripStyle.Hidden;
 			strip.Name = toolbar.Key;
 			foreach (ToolBase tool in toolbar.NonInheritedTools)
