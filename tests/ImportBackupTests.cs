@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Ionic.Zip;
 using Jalvinor.CF.Settings;
-using Jalvinor.CF.TestData;
 using Jalvinor.TRM.AppSettings;
 using Jalvinor.TRM.DataDownload.Wizard;
 using Jalvinor.TRM.DataSelection;
@@ -40,17 +39,6 @@ namespace Jalvinor.TRM.Tests
 				MakeJob(results, job);
 			SettingsStore.Set("LastPath", results + "\\");
 			return root;
-		}
-
-		private static TreeNode Node(TreeNodeCollection nodes, string path)
-		{
-			foreach (TreeNode node in nodes)
-			{
-				if (((TreeItem)node.Tag).Filename == path) return node;
-				TreeNode found = Node(node.Nodes, path);
-				if (found != null) return found;
-			}
-			return null;
 		}
 
 		/// <summary>Opens MainForm, clicks the File menu item while handler answers the dialogs, and closes it.</summary>
@@ -165,7 +153,7 @@ namespace Jalvinor.TRM.Tests
 						if (explorer != null)
 						{
 							foreach (string job in jobs)
-								Node(explorer.Results.Tree.Nodes, Path.Combine(results, job + ".job")).Checked = true;
+								Modal.Node(explorer.Results.Tree.Nodes, Path.Combine(results, job + ".job")).Checked = true;
 							Modal.Click(explorer, "Select");
 							return true;
 						}
@@ -311,8 +299,8 @@ namespace Jalvinor.TRM.Tests
 				if (explorer != null)
 				{
 					// The ticked job is exported, not the highlighted route of another job.
-					explorer.Results.Tree.SelectedNode = Node(explorer.Results.Tree.Nodes, Path.Combine(results, "Job A.job", "A_B.rte"));
-					Node(explorer.Results.Tree.Nodes, Path.Combine(results, "Job B.job")).Checked = true;
+					explorer.Results.Tree.SelectedNode = Modal.Node(explorer.Results.Tree.Nodes, Path.Combine(results, "Job A.job", "A_B.rte"));
+					Modal.Node(explorer.Results.Tree.Nodes, Path.Combine(results, "Job B.job")).Checked = true;
 					Modal.Click(explorer, "Select");
 					return true;
 				}

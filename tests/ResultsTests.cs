@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using Jalvinor.CF.Settings;
-using Jalvinor.CF.TestData;
 using Jalvinor.TRM.DataSelection;
 using Jalvinor.TRM.OPMEdit;
 using Jalvinor.Windows;
@@ -43,17 +42,6 @@ namespace Jalvinor.TRM.Tests
 			return root;
 		}
 
-		private static TreeNode Find(TreeNodeCollection nodes, string path)
-		{
-			foreach (TreeNode node in nodes)
-			{
-				if (((TreeItem)node.Tag).Filename == path) return node;
-				TreeNode found = Find(node.Nodes, path);
-				if (found != null) return found;
-			}
-			return null;
-		}
-
 		/// <summary>
 		/// Answers the Results Explorer: notes the buttons drawn outside it, then selects path and clicks
 		/// Select (null: Cancel).
@@ -70,7 +58,7 @@ namespace Jalvinor.TRM.Tests
 					Modal.Click(ex, "Cancel");
 					return true;
 				}
-				ex.Results.Tree.SelectedNode = Find(ex.Results.Tree.Nodes, path);
+				ex.Results.Tree.SelectedNode = Modal.Node(ex.Results.Tree.Nodes, path);
 				Priv.Get<Button>(ex, "mSelectButton").PerformClick();
 				return true;
 			});
@@ -135,7 +123,7 @@ namespace Jalvinor.TRM.Tests
 		private static void DoubleClick(object editorPlus, string file)
 		{
 			TreeView tree = Priv.Get<ResultsSelector>(editorPlus, "Results").ResultsTree.Tree;
-			Priv.Call(tree, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(Find(tree.Nodes, file), MouseButtons.Left, 2, 0, 0));
+			Priv.Call(tree, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(Modal.Node(tree.Nodes, file), MouseButtons.Left, 2, 0, 0));
 			Ui.Pump(200);
 		}
 
@@ -195,7 +183,7 @@ namespace Jalvinor.TRM.Tests
 						shown.Add(string.Join(",", ex.Results.Tree.Nodes.Cast<TreeNode>().Select(n => n.Text)));
 						Modal.Click(ex, "Browse...");
 						shown.Add(string.Join(",", ex.Results.Tree.Nodes.Cast<TreeNode>().Select(n => n.Text)));
-						ex.Results.Tree.SelectedNode = Find(ex.Results.Tree.Nodes, mSor2);
+						ex.Results.Tree.SelectedNode = Modal.Node(ex.Results.Tree.Nodes, mSor2);
 						Priv.Get<Button>(ex, "mSelectButton").PerformClick();
 						return true;
 					}), () => Priv.Get<ToolStripMenuItem>(form, "viewResultsToolStripMenuItem").PerformClick());

@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Jalvinor.CF;
 using Jalvinor.CF.OTDR.Logic;
 using Jalvinor.CF.Settings;
-using Jalvinor.CF.TestData;
 using Jalvinor.TRM.AppSettings;
 using Jalvinor.TRM.DataSelection;
 using Jalvinor.TRM.TraceView.Controls;
@@ -72,20 +71,9 @@ namespace Jalvinor.TRM.Tests
 		{
 			Priv.Call(Priv.Get<Control>(form, "lanladorOTDRTraceViewerButton"), "OnClick", EventArgs.Empty);
 			TreeView tree = Priv.Get<TraceNetControlPlus>(form, "traceNetControl1").Results.ResultsTree.Tree;
-			TreeNode node = Find(tree.Nodes, file);
+			TreeNode node = Modal.Node(tree.Nodes, file);
 			Priv.Call(tree, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
 			Ui.Pump(100);
-		}
-
-		private static TreeNode Find(TreeNodeCollection nodes, string path)
-		{
-			foreach (TreeNode node in nodes)
-			{
-				if (((TreeItem)node.Tag).Filename == path) return node;
-				TreeNode found = Find(node.Nodes, path);
-				if (found != null) return found;
-			}
-			return null;
 		}
 
 		private static CTrace Active(TraceNetControl v)
@@ -158,7 +146,7 @@ namespace Jalvinor.TRM.Tests
 			return f =>
 			{
 				ResultsExplorer ex = (ResultsExplorer)f;
-				ex.Results.Tree.SelectedNode = Find(ex.Results.Tree.Nodes, path);
+				ex.Results.Tree.SelectedNode = Modal.Node(ex.Results.Tree.Nodes, path);
 				Priv.Get<Button>(ex, "mSelectButton").PerformClick();
 			};
 		}

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using Jalvinor.CF.TestData;
 using Microsoft.Win32;
 using Xunit;
 
@@ -191,6 +192,18 @@ namespace Jalvinor.TRM.Tests
 			if (message != null)
 				return (string)message.GetValue(form);
 			return string.Join("\n", All<Label>(form).Select(l => l.Text));
+		}
+
+		/// <summary>The node of a results tree whose item is the file or folder path.</summary>
+		public static TreeNode Node(TreeNodeCollection nodes, string path)
+		{
+			foreach (TreeNode node in nodes)
+			{
+				if (((TreeItem)node.Tag).Filename == path) return node;
+				TreeNode found = Node(node.Nodes, path);
+				if (found != null) return found;
+			}
+			return null;
 		}
 
 		public static IEnumerable<T> All<T>(Control parent) where T : Control
