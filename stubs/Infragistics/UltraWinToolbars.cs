@@ -260,7 +260,7 @@ namespace Infragistics.Win.UltraWinToolbars
 					rowHeight = 0;
 					row = toolbar.DockedRow;
 				}
-				size.Width = Math.Max(Math.Min(size.Width, Width - left), 0);
+				size.Width = Math.Min(size.Width, Width - left);
 				toolbar.Strip.Bounds = new Rectangle(left, top, size.Width, size.Height);
 				Controls.Add(toolbar.Strip);
 				left += size.Width;
