@@ -26,6 +26,7 @@ namespace Jalvinor.TRM
             {
                 components.Dispose();
             }
+            if (disposing) zip.Dispose();
             base.Dispose(disposing);
         }
 

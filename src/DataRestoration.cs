@@ -142,8 +142,9 @@ namespace Jalvinor.TRM
                             foreach (string s in lstFiles.CheckedItems)
                             {
                                 // The break adds each entry only once, even when it matches
-                                // several checked jobs.
-                                if (zip[i].FileName.ToLower().StartsWith(s.ToLower()))
+                                // several checked jobs. The entries of job "Site1" start with
+                                // "Site1.job", which those of "Site10" do not.
+                                if (zip[i].FileName.ToLower().StartsWith(s.ToLower() + ".job"))
                                 {
                                     lsJobs.Add(zip[i].FileName);
                                     break;
@@ -175,11 +176,13 @@ namespace Jalvinor.TRM
             {
                 MessageBox.Show(zex.Message);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             finally
             {
-                // The progress window closes on success, on a reported ZipException, and on any
-                // other exception, which is swallowed.
+                // The progress window closes on success and on any reported exception.
                 zp.Close();
             }
         }

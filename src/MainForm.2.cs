@@ -427,9 +427,9 @@ namespace Jalvinor.TRM
     }
 
     /// <summary>
-    /// A reload happens only when the item or its highlighted file changes. The Sor type loads only
-    /// the first trace file. A positive HighlightedItem is a 1-based index into Files. Any other
-    /// type loads every file of that type.
+    /// A reload happens only when the item or its highlighted file changes. A positive HighlightedItem
+    /// is a 1-based index into Files of the file to load; without one, the Sor type loads only the
+    /// first trace file and any other type loads every file of that type.
     /// </summary>
     private void LoadTraceEditor(TreeItem item, ResultsItemType resultsItemType, bool bSync)
       {
@@ -443,7 +443,7 @@ namespace Jalvinor.TRM
           // Close the current files.
           traceNetControl1.TraceNet.DoCloseTrace(TraceModes.Raw);
           // Load the file.
-          if (resultsItemType == ResultsItemType.OtdrTraceSor)
+          if (resultsItemType == ResultsItemType.OtdrTraceSor && item.HighlightedItem <= 0)
             {
           for (int i = 0; i < item.Files.Count; i++)
             {

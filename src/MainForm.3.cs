@@ -62,8 +62,7 @@ namespace Jalvinor.TRM {
                             mResultsExplorer.SelectType = DDOpenType.OPM_Data;
                             mResultsExplorer.SelectButtonText = Resources.RE_Open_OPM;
                         }
-                        if (mResultsExplorer.ShowDialog(this) == DialogResult.OK) {
-                            if (!CheckDataSave()) return;
+                        if (mResultsExplorer.ShowDialog(this) == DialogResult.OK && CheckDataSave()) {
                             this.Refresh();
                             Application.DoEvents();
                             TreeItem item = mResultsExplorer.SelectedItem;
@@ -148,6 +147,7 @@ namespace Jalvinor.TRM {
                 zip.Save(sSaveAs);
             } catch (System.Exception ex) {
                 Jalvinor.CF.IO.ExceptionLogger.AddToDefLog(ex);
+                MessageBox.Show(ex.Message);
             }
         }
         private void compressDirectories(List<string> lDirectories) {
@@ -171,10 +171,11 @@ namespace Jalvinor.TRM {
                     }
                     string sFolder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal),"TRM Backups");
                     if(!Directory.Exists(sFolder)) Directory.CreateDirectory(sFolder);
-                    sFolder = System.IO.Path.Combine(sFolder,DateTime.Now.ToString("yyyyMMdd_hhmmss") + "_Backup.afz");
+                    sFolder = System.IO.Path.Combine(sFolder,DateTime.Now.ToString("yyyyMMdd_HHmmss") + "_Backup.afz");
                     zip.Save(sFolder);
                 } catch (System.Exception ex) {
                     Jalvinor.CF.IO.ExceptionLogger.AddToDefLog(ex);
+                    MessageBox.Show(ex.Message);
                 }finally{
                     zip.SaveProgress -= zip_SaveProgress;
                     zp.Close();
@@ -209,12 +210,15 @@ namespace Jalvinor.TRM {
                         if (!zp.Cancel) {
                             MessageBox.Show(ze.Message);
                         }
-                    } catch { } finally {
+                    } catch (Exception ex) {
+                        MessageBox.Show(ex.Message);
+                    } finally {
                         SettingsBase.SetItem("LastRestoration",dlgOpenFolder.SelectedPath);
                         zp.Close();
                     }
                 }
                 z.ExtractProgress -= new EventHandler<ExtractProgressEventArgs>(zip_ExtractProgress);
+                z.Dispose();
             } else {
                 this.Cursor = Cursors.WaitCursor;
                 DataRestoration win = new DataRestoration(sArchive);
@@ -444,8 +448,11 @@ namespace Jalvinor.TRM {
                 RestoreData win = new RestoreData();
                 if (win.ShowDialog(this) == DialogResult.OK) {
                     TRMRegistry.FileWatchersEnabled = false;
-                    decompressDirectories(win.Selected,win.RestoreAll);
-                    TRMRegistry.FileWatchersEnabled = true;
+                    try {
+                        decompressDirectories(win.Selected,win.RestoreAll);
+                    } finally {
+                        TRMRegistry.FileWatchersEnabled = true;
+                    }
                     traceNetControl1.Results.ResultsTree.ReloadTree(false);
                     atdEditor1.Results.ResultsTree.ReloadTree(false);
                     opmEditorPlus1.Results.ResultsTree.ReloadTree(false);
@@ -509,7 +516,8 @@ namespace Jalvinor.TRM {
                 win.DataReady += new DataReadyEventHandler(mDataDownloadWizard_DataReady);
                 win.ShowDialog(this);
                 win.Dispose();
-            } catch {
+            } catch (Exception ex) {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -539,6 +547,7 @@ namespace Jalvinor.TRM {
             try {
                 Ofl2GoForm win = new Ofl2GoForm();
                 win.ShowDialog(this);
+                win.Dispose();
             } catch (System.Exception ex) {
                 Jalvinor.CF.IO.ExceptionLogger.AddToDefLog(ex);
             }

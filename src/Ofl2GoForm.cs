@@ -524,9 +524,9 @@ namespace Jalvinor.TRM
             string sourcePath = Path.GetDirectoryName(this.chkFileSelection.CheckedItems[0].Key);
             string sourceFolder = Path.GetFileName(this.chkFileSelection.CheckedItems[0].Key);
 
-            // Every subfolder whose name starts with the cable prefix is converted. For prefix
-            // "C1", this matches "C1_A_B" and also any other folder whose name begins with "C1".
-            foreach (string subfolder in Directory.GetDirectories(sourcePath, string.Format("{0}*", sourceFolder)))
+            // Every subfolder of the cable is converted. For cable "C1", this matches "C1_A_B" and
+            // "C1_B_A" but not the folders of another cable such as "C10_A_B".
+            foreach (string subfolder in Directory.GetDirectories(sourcePath, string.Format("{0}_*", sourceFolder)))
             {
                 foreach (string sourceFilename in Directory.GetFiles(subfolder))
                 {

@@ -212,8 +212,8 @@ namespace Jalvinor.TRM
 					nativeName = ((CultureInfo)listAvailableLangs.Items[e.Index]).NativeName;
 				}
 				e.DrawBackground();
-				Brush myBrush = new SolidBrush(e.ForeColor);
-				e.Graphics.DrawString(nativeName, e.Font, myBrush, new PointF(e.Bounds.X, e.Bounds.Y));
+				using (Brush myBrush = new SolidBrush(e.ForeColor))
+					e.Graphics.DrawString(nativeName, e.Font, myBrush, new PointF(e.Bounds.X, e.Bounds.Y));
 			}
 		}
 
@@ -233,8 +233,8 @@ namespace Jalvinor.TRM
 					nativeName = ((CultureInfo)listReportLangs.Items[e.Index]).NativeName;
 				}
 				e.DrawBackground();
-				Brush myBrush = new SolidBrush(e.ForeColor);
-				e.Graphics.DrawString(nativeName, e.Font, myBrush, new PointF(e.Bounds.X, e.Bounds.Y));
+				using (Brush myBrush = new SolidBrush(e.ForeColor))
+					e.Graphics.DrawString(nativeName, e.Font, myBrush, new PointF(e.Bounds.X, e.Bounds.Y));
 			}
 		}
 

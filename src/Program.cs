@@ -307,8 +307,9 @@ namespace Jalvinor.TRM
 
         internal static void Restart()
         {
-            // Each call adds another Tick handler to the shared timer. The first tick disables the
-            // timer, so Application.Restart is still reached once per tick.
+            // The Tick handler is attached once however often this is called, so one tick restarts
+            // the program once.
+            RestartTimer.Tick -= RestartTimer_Tick;
             RestartTimer.Tick += RestartTimer_Tick;
             // The restart happens about 2 seconds after the call, from the UI thread's message
             // loop.

@@ -167,6 +167,26 @@ namespace Jalvinor.TRM.Tests
 					});
 				}
 
+				// A ticked job that is gone when the backup starts: the failure is shown and no archive is left.
+				string failure = null;
+				Menu("backupDataToolStripMenuItem", (form, f) =>
+				{
+					ResultsExplorer explorer = f as ResultsExplorer;
+					if (explorer != null)
+					{
+						Modal.Node(explorer.Results.Tree.Nodes, Path.Combine(results, "Job C.job")).Checked = true;
+						Modal.Click(explorer, "Select");
+						return true;
+					}
+					if (f is GetDescription)
+						Directory.Delete(Path.Combine(results, "Job C.job"), true);
+					else
+						failure = Modal.Text(f);
+					Modal.Click(f, "OK");
+					return true;
+				});
+				Assert.Contains("Job C.job", failure);
+
 				string archive = Archives().Except(before).Single();
 				Assert.EndsWith("_Backup.afz", archive);
 				using (ZipFile zip = ZipFile.Read(archive))
@@ -186,7 +206,7 @@ namespace Jalvinor.TRM.Tests
 		public void RestoreWarnsWithoutBackupsThenRestoresAllOrTheCheckedEntries()
 		{
 			string results;
-			string root = Setup(out results, "Job A", "Job B");
+			string root = Setup(out results, "Job A", "Job A2", "Job B");
 			string all = Path.Combine(root, "all"), some = Path.Combine(root, "some");
 			Directory.CreateDirectory(all);
 			Directory.CreateDirectory(some);
@@ -211,6 +231,7 @@ namespace Jalvinor.TRM.Tests
 					using (ZipFile zip = new ZipFile())
 					{
 						zip.AddDirectory(Path.Combine(results, "Job A.job"), "Job A.job");
+						zip.AddDirectory(Path.Combine(results, "Job A2.job"), "Job A2.job");
 						zip.AddDirectory(Path.Combine(results, "Job B.job"), "Job B.job");
 						zip.Comment = Path.GetFileName(name);
 						zip.Save(name);
@@ -238,6 +259,23 @@ namespace Jalvinor.TRM.Tests
 				Assert.Equal(new[] { Path.GetFileName(archive), Path.GetFileName(older) }, shown);
 				Assert.True(File.Exists(Path.Combine(all, "Job A.job", "A_B.rte", "C1.cbl", "A-B-C1_001_1550.sor")));
 				Assert.True(File.Exists(Path.Combine(all, "Job B.job", "A_B.rte", "C1.cbl", "A-B-C1_001_1550.sor")));
+
+				// Restore all into a folder where a file stands in a job folder's place: the failure is shown.
+				string taken = Path.Combine(root, "taken");
+				Directory.CreateDirectory(taken);
+				File.WriteAllText(Path.Combine(taken, "Job A.job"), "");
+				SettingsStore.Set("LastRestoration", taken);
+				List<string> errors = new List<string>();
+				Menu("restoreDataToolStripMenuItem", (form, f) =>
+				{
+					if (f is RestoreData)
+						Modal.All<CheckBox>(f).Single().Checked = true;
+					else if (f.Text != "Browse For Folder")
+						errors.Add(Modal.Text(f));
+					Modal.Click(f, "OK");
+					return true;
+				});
+				Assert.Contains(errors, e => e.Contains("Job A.job"));
 
 				// Files list: checking "Job B.job/" checks every entry under it; OK extracts the checked ones.
 				string proposed = null;
@@ -269,6 +307,38 @@ namespace Jalvinor.TRM.Tests
 				Assert.Equal(all, proposed);
 				Assert.Equal(some, SettingsBase.GetItem("LastRestoration"));
 
+				// Jobs only: the ticked job's entries alone, not those of a job whose name starts with it; a
+				// destination that is a file is reported.
+				string jobs = Path.Combine(root, "jobs"), file = Path.Combine(root, "file");
+				Directory.CreateDirectory(jobs);
+				File.WriteAllText(file, "");
+				errors.Clear();
+				Menu("restoreDataToolStripMenuItem", (form, f) =>
+				{
+					if (!(f is DataRestoration))
+					{
+						if (!(f is RestoreData)) errors.Add(Modal.Text(f));
+						Modal.Click(f, "OK");
+						return true;
+					}
+					CheckedListBox list = Modal.All<CheckedListBox>(f).Single();
+					for (int i = 0; i < list.Items.Count; i++)
+						list.SetItemChecked(i, false);
+					list.SelectedIndex = list.Items.IndexOf("Job B");
+					list.SetItemChecked(list.Items.IndexOf("Job A"), true);
+					TextBox path = Priv.Get<TextBox>(f, "txtPath");
+					path.Text = file;
+					Modal.Click(f, "OK");
+					path.Text = jobs;
+					Modal.Click(f, "OK");
+					Modal.Click(f, "Cancel");
+					return true;
+				});
+				Assert.Contains(errors, e => e.Contains(file));
+				Assert.True(File.Exists(Path.Combine(jobs, "Job A.job", "A_B.rte", "C1.cbl", "A-B-C1_001_1550.sor")));
+				Assert.False(Directory.Exists(Path.Combine(jobs, "Job A2.job")));
+				Assert.False(Directory.Exists(Path.Combine(jobs, "Job B.job")));
+
 				// Fresh settings: the restore proposes the "Sample Data" folder beside the program, the default LastPath.
 				SettingsStore.Set("LastPath", "");
 				SettingsStore.Set("LastRestoration", "");
@@ -292,27 +362,39 @@ namespace Jalvinor.TRM.Tests
 			string results;
 			string root = Setup(out results, "Job A", "Job B");
 			string target = Path.Combine(root, "export.zip");
+			string failure = null;
 
-			Menu("exportJobToFileToolStripMenuItem", (form, f) =>
+			// The second export goes into a folder that is not there: the failure is shown.
+			foreach (string zip in new[] { target, Path.Combine(root, "missing", "export.zip") })
 			{
-				ResultsExplorer explorer = f as ResultsExplorer;
-				if (explorer != null)
+				Menu("exportJobToFileToolStripMenuItem", (form, f) =>
 				{
-					// The ticked job is exported, not the highlighted route of another job.
-					explorer.Results.Tree.SelectedNode = Modal.Node(explorer.Results.Tree.Nodes, Path.Combine(results, "Job A.job", "A_B.rte"));
-					Modal.Node(explorer.Results.Tree.Nodes, Path.Combine(results, "Job B.job")).Checked = true;
-					Modal.Click(explorer, "Select");
+					ResultsExplorer explorer = f as ResultsExplorer;
+					if (explorer != null)
+					{
+						// The ticked job is exported, not the highlighted route of another job.
+						explorer.Results.Tree.SelectedNode = Modal.Node(explorer.Results.Tree.Nodes, Path.Combine(results, "Job A.job", "A_B.rte"));
+						Modal.Node(explorer.Results.Tree.Nodes, Path.Combine(results, "Job B.job")).Checked = true;
+						Modal.Click(explorer, "Select");
+						return true;
+					}
+					if (f.Text != "Save As")
+					{
+						failure = Modal.Text(f);
+						Modal.Click(f, "OK");
+						return true;
+					}
+					Modal.All<ComboBox>(f).First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = zip;
+					Modal.Click(f, "Save");
 					return true;
-				}
-				if (f.Text != "Save As") return false;
-				Modal.All<ComboBox>(f).First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = target;
-				Modal.Click(f, "Save");
-				return true;
-			});
+				});
+				if (zip == target) Assert.Null(failure);
+			}
 
 			List<string> entries = Entries(target);
 			Assert.Contains("Job B.job/A_B.rte/C1.cbl/A-B-C1_001_1550.sor", entries);
 			Assert.DoesNotContain(entries, e => e.StartsWith("Job A"));
+			Assert.Contains("missing", failure);
 		}
 	}
 }

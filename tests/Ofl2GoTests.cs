@@ -20,6 +20,8 @@ namespace Jalvinor.TRM.Tests
 			SorTestFiles.Write(Path.Combine(source, "X_02_1550.sor"), "x", 9, "", "", "");
 			File.WriteAllText(Path.Combine(source, "bad.sor"), "");
 			Directory.CreateDirectory(Path.Combine(dir, "usb", "RESULTS", "TRACES", "JOB1", "C2_A_B"));
+			// Another cable whose name starts with the checked one's: its traces are not converted.
+			SorTestFiles.Write(Path.Combine(dir, "usb", "RESULTS", "TRACES", "JOB1", "C10_A_B", "05_1550.sor"), "x", 9, "", "", "");
 			string output = Path.Combine(dir, "out");
 			string cable = Path.Combine(output, "Job X.job", "E1_E2.rte", "Cab.cbl");
 			Directory.CreateDirectory(cable);
@@ -82,7 +84,7 @@ namespace Jalvinor.TRM.Tests
 				}
 			});
 
-			Assert.Equal(new[] { "C1", "C2" }, items);
+			Assert.Equal(new[] { "C1", "C10", "C2" }, items);
 			Assert.Equal("C1", checkedCable);
 			Assert.Equal(new[] { "Job X", "E1", "E2", "Cab" }, new[] { job, end1, end2, cableName });
 			Assert.Equal(output, outputText);
