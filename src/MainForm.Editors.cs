@@ -164,10 +164,10 @@ namespace Jalvinor.TRM
       if (traceNetControl1.TraceNet.DataChanged)
         {
         // Only raw-mode traces are listed, and only those marked dirty.
-        CTraces key = traceNetControl1.TraceNet.GetLink(TraceModes.Raw).Traces;
-        for (int i = 0; i < key.Count; i++)
-          if (key[i].IsDirty)
-            form.AddFile(key[i].Filename, "Trace", Resources.MainForm_CheckDataSave_Trace);
+        CTraces traces = traceNetControl1.TraceNet.GetLink(TraceModes.Raw).Traces;
+        for (int i = 0; i < traces.Count; i++)
+          if (traces[i].IsDirty)
+            form.AddFile(traces[i].Filename, "Trace", Resources.MainForm_CheckDataSave_Trace);
         }
       if (opmEditorPlus1.DataChanged)
         {
@@ -349,10 +349,10 @@ namespace Jalvinor.TRM
       exportToCSVToolStripMenuItem.Visible = false;
       }
 
-    private UltraToolTipInfo GetFormattedTooltip(Control tooltip)
+    private UltraToolTipInfo GetFormattedTooltip(Control control)
       {
       UltraToolTipInfo tipinfo = new UltraToolTipInfo();
-      string tiptext = UIToolTipManager.GetUltraToolTip(tooltip).ToolTipText;
+      string tiptext = UIToolTipManager.GetUltraToolTip(control).ToolTipText;
       // Tooltip text set in the designer holds literal backslash sequences, and these are turned
       // into real line breaks here.
       tiptext = tiptext.Replace("\\r", "\r");
@@ -511,7 +511,7 @@ namespace Jalvinor.TRM
 			  }
 		  }
 
-    void SaveSettinges()
+    void SaveSettings()
 		  {
 		  if (!DesignMode)
 			  {
@@ -595,13 +595,13 @@ namespace Jalvinor.TRM
     /// While the item loads, mbIgnoreEvents is set so that tab changes do not trigger reloads. It
     /// is not reset if a load throws.
     /// </summary>
-    private void ShowItem(TreeItem item, DDOpenType DDOpenType, bool bChangeTab)
+    private void ShowItem(TreeItem item, DDOpenType openType, bool bChangeTab)
       {
       mbIgnoreEvents = true;
       mSelectedTreeItem = item;
       // With None, the open type is worked out from the item itself.
-      if (DDOpenType == DDOpenType.None) DDOpenType = ResultsManager2.GetOpenType(item);
-      switch (DDOpenType)
+      if (openType == DDOpenType.None) openType = ResultsManager2.GetOpenType(item);
+      switch (openType)
         {
         case DDOpenType.BatchEditor:
           if (bChangeTab) ShowPage("tabBatchEdit", false);

@@ -241,7 +241,7 @@ namespace Jalvinor.TRM {
 			string sSOR = traceNetControl1.Results.ResultsTree.ActiveItem.Filename;
 			string sPath = traceNetControl1.Results.ResultsTree.ActiveItem.RootFolder;
 			List<FileItem> files = traceNetControl1.Results.ResultsTree.Files;
-			List<string> fileLIst = new List<string>();
+			List<string> fileList = new List<string>();
             string folders = string.Empty;
 			if(string.IsNullOrEmpty(sSOR) || !sSOR.ToLower().EndsWith(".sor")) {
 				MessageBox.Show(Resources.Error_SelectFiberWithOTDRTraces,
@@ -251,12 +251,12 @@ namespace Jalvinor.TRM {
 			foreach(FileItem item in files) {
 				string fileName = item.FileName;
 				if(fileName.ToLower().EndsWith(".sor")) {
-					fileLIst.Add(fileName);
+					fileList.Add(fileName);
 					folders += fileName;
 					folders += "\n";
 				}
 			}
-			if(fileLIst.Count == 0) {
+			if(fileList.Count == 0) {
 				MessageBox.Show(Resources.Error_NoOTDRTracesFound,
 					Resources.Title_SOR_to_CSV,MessageBoxButtons.OK,MessageBoxIcon.Error);
 				return;
@@ -264,7 +264,7 @@ namespace Jalvinor.TRM {
 			DialogResult r = MessageBox.Show(folders,Resources.Title_SOR_to_CSV,
 				MessageBoxButtons.OKCancel,MessageBoxIcon.Asterisk);
 			if(r == DialogResult.Cancel) return;
-			ExportFiles(sPath,fileLIst);
+			ExportFiles(sPath,fileList);
 		}
 
 		private void ExportFile(Jalvinor.CF.OTDR.Logic.CTrace trace,string filename) {
@@ -321,7 +321,7 @@ namespace Jalvinor.TRM {
             if (!CheckDataSave()) {
                 e.Cancel = true;
             } else {
-                SaveSettinges();
+                SaveSettings();
                 base.OnClosing(e);
             }
         }
@@ -345,7 +345,7 @@ namespace Jalvinor.TRM {
             string sCultureName = SettingsBase.GetItem("ProgramCulture");
             string sPath = Application.StartupPath + @"\";
             if(sCultureName != string.Empty && sCultureName != "en-US") {
-                sPath = sPath + @sCultureName + @"\";
+                sPath = sPath + sCultureName + @"\";
             }
             try {
                 // -- first try to load the settings file from current folder
@@ -433,8 +433,8 @@ namespace Jalvinor.TRM {
                 List<string> lFolders = new List<string>();
                 for (int i = 0; i < mResultsExplorer.Results.SelectedNodes.Count; i++) {
                     TreeNode node = (TreeNode)mResultsExplorer.Results.SelectedNodes[i];
-                    TreeItem labItem = (TreeItem)node.Tag;
-                    if (labItem != null) lFolders.Add(labItem.RootFolder);
+                    TreeItem item = (TreeItem)node.Tag;
+                    if (item != null) lFolders.Add(item.RootFolder);
                 }
                 compressDirectories(lFolders);
             }

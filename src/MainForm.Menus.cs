@@ -301,7 +301,7 @@ namespace Jalvinor.TRM
 			// handled. If CheckDataSave returns false the application keeps running.
 			if (CheckDataSave())
 			{
-				SaveSettinges();
+				SaveSettings();
 				Application.Exit();
 			}
 		}

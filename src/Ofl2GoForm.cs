@@ -229,10 +229,10 @@ namespace Jalvinor.TRM
                 // delete at the 24-character limit.
                 if (e.KeyChar > 8)
                 {
-                    TextBox raise = sender as TextBox;
+                    TextBox textBox = sender as TextBox;
                     // The limit of 24 is the same as in TrimLength. A keystroke at the limit is
                     // accepted only when it replaces a selection.
-                    if (raise != null && raise.SelectionLength == 0 && raise.Text.Length >= 24)
+                    if (textBox != null && textBox.SelectionLength == 0 && textBox.Text.Length >= 24)
                     {
                         e.Handled = true;
                         return;
@@ -458,13 +458,13 @@ namespace Jalvinor.TRM
             // are ignored.
             foreach (string result in Directory.GetDirectories(folderPath))
             {
-                string job = Path.GetDirectoryName(result);
+                string parentFolder = Path.GetDirectoryName(result);
                 string folder = Path.GetFileName(result);
                 string[] folderRoute = folder.Split('_');
                 if (folderRoute.Length >= 2)
                 {
                     string cable = folderRoute[0];
-                    string key = Path.Combine(job, cable);
+                    string key = Path.Combine(parentFolder, cable);
                     if (!this.chkFileSelection.Items.Exists(key))
                     {
                         UltraListViewItem item = new UltraListViewItem(key) { Value = cable };

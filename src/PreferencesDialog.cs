@@ -29,8 +29,7 @@ namespace Jalvinor.TRM
 		private void SetCurrentUnits()
 		{
 			//Check if the user defined any distance units
-			DistanceUnitTypes udut = TRMRegistry.DistanceUnits;
-			switch (udut)
+			switch (TRMRegistry.DistanceUnits)
 			{
 				case DistanceUnitTypes.Feet:
 					distFeetOptn.Checked = true;
@@ -180,8 +179,8 @@ namespace Jalvinor.TRM
 			bool save = ((string)SettingsBase.GetItem("SaveLastWindowPosition", "false")).ToString().ToLower().StartsWith("t");
 			this.chkSaveWindowPosition.Checked = save;
 
-			bool visible = ((string)SettingsBase.GetItem("HideResultsSelectors", "false")).ToString().ToLower().StartsWith("t");
-			this.chkHideResultsSelectors.Checked = visible;
+			bool hide = ((string)SettingsBase.GetItem("HideResultsSelectors", "false")).ToString().ToLower().StartsWith("t");
+			this.chkHideResultsSelectors.Checked = hide;
 
 			bool unzoomed = ((string)SettingsBase.GetItem("PrintUnzoomed", "false")).ToString().ToLower().StartsWith("t");
 			this.chkPrintUnzoomed.Checked = unzoomed;
