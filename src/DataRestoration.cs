@@ -66,7 +66,7 @@ namespace Jalvinor.TRM
 
         private void LoadDestination()
         {
-            string sPath = SettingsBase.GetItem("LastRestoration","").ToString();
+            string sPath = SettingsBase.GetItem("LastRestoration","");
 
             if (sPath.Length == 0)
             {
@@ -234,7 +234,7 @@ namespace Jalvinor.TRM
                 if (mfTotalEntries > 0)
                     zp.Value = mfCurrentEntry * 100 / mfTotalEntries;
                 else if (e.EntriesTotal > 0)
-                    zp.Value = (e.EntriesExtracted * 100f / e.EntriesTotal);
+                    zp.Value = e.EntriesExtracted * 100f / e.EntriesTotal;
             }
         }
         #endregion

@@ -54,10 +54,10 @@ namespace Jalvinor.TRM
 
       // A stored setting counts as true only when its text starts with a lowercase "t". Any other
       // value, including "True", reads as false.
-      SaveLastWindowPosition = SettingsBase.GetItem("SaveLastWindowPosition", "false").ToString().StartsWith("t");
-      HideResultsSelectors = SettingsBase.GetItem("HideResultsSelectors", "false").ToString().StartsWith("t");
+      SaveLastWindowPosition = SettingsBase.GetItem("SaveLastWindowPosition", "false").StartsWith("t");
+      HideResultsSelectors = SettingsBase.GetItem("HideResultsSelectors", "false").StartsWith("t");
 
-      viewToolbarTextToolStripMenuItem.Checked = ((string)SettingsBase.GetItem("showToolbarText", "true")).ToLower().StartsWith("t");
+      viewToolbarTextToolStripMenuItem.Checked = SettingsBase.GetItem("showToolbarText", "true").ToLower().StartsWith("t");
       // The click handler is called once here so the toolbar matches the stored setting before the
       // form is shown.
       viewToolbarTextToolStripMenuItem_Click(this, EventArgs.Empty);

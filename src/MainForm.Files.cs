@@ -185,7 +185,7 @@ namespace Jalvinor.TRM {
         }
         private void decompressDirectories(string sArchive,bool bRestoreAll) {
             if (bRestoreAll) {
-                string sStartFolder = SettingsBase.GetItem("LastRestoration","").ToString();
+                string sStartFolder = SettingsBase.GetItem("LastRestoration","");
                 if (sStartFolder.Length == 0) {
                     sStartFolder = SettingsBase.GetItem("LastPath");
                     int i = sStartFolder.ToLower().IndexOf(".job");
@@ -229,11 +229,11 @@ namespace Jalvinor.TRM {
         }
         private void zip_SaveProgress(object sender,SaveProgressEventArgs e) {
             e.Cancel = zp.Cancel;
-            if(e.EntriesTotal > 0) zp.Value = (float)((e.EntriesSaved * 100f) / e.EntriesTotal);
+            if(e.EntriesTotal > 0) zp.Value = e.EntriesSaved * 100f / e.EntriesTotal;
         }
         private void zip_ExtractProgress(object sender,ExtractProgressEventArgs e) {
             e.Cancel = zp.Cancel;
-            if(e.EntriesTotal > 0) zp.Value = (float)((e.EntriesExtracted * 100f) / e.EntriesTotal);
+            if(e.EntriesTotal > 0) zp.Value = e.EntriesExtracted * 100f / e.EntriesTotal;
         }
 		#endregion
     #region SOR to CSV Utility
@@ -311,8 +311,7 @@ namespace Jalvinor.TRM {
 		}
 
 		private Jalvinor.CF.OTDR.Logic.CTrace OpenTrace(string sFilename,bool ignoreWarnings) {
-			Jalvinor.CF.OTDR.Logic.CTrace trace = Trace_Net.General.OpenFile(sFilename,ignoreWarnings);
-			return trace;
+			return Trace_Net.General.OpenFile(sFilename,ignoreWarnings);
 		}
 		#endregion
 
@@ -432,7 +431,7 @@ namespace Jalvinor.TRM {
             if (mResultsExplorer.ShowDialog(this) == DialogResult.OK) {
                 List<string> lFolders = new List<string>();
                 for (int i = 0; i < mResultsExplorer.Results.SelectedNodes.Count; i++) {
-                    TreeNode node = (TreeNode)mResultsExplorer.Results.SelectedNodes[i];
+                    TreeNode node = mResultsExplorer.Results.SelectedNodes[i];
                     TreeItem item = (TreeItem)node.Tag;
                     if (item != null) lFolders.Add(item.RootFolder);
                 }

@@ -719,13 +719,13 @@ namespace Jalvinor.TRM
 				pd.Dispose();
 
 				// Refresh program after changes
-				SaveLastWindowPosition = SettingsBase.GetItem("SaveLastWindowPosition", "false").ToString().StartsWith("t");
+				SaveLastWindowPosition = SettingsBase.GetItem("SaveLastWindowPosition", "false").StartsWith("t");
 				atdEditor1.ATDEd.RulesSelectionControl.UpdateUnits();
 				batchEdit1.UpdateUnits();
 
                 traceNetControl1.TraceNet.DoInit();
 
-				HideResultsSelectors = SettingsBase.GetItem("HideResultsSelectors", "false").ToString().StartsWith("t");
+				HideResultsSelectors = SettingsBase.GetItem("HideResultsSelectors", "false").StartsWith("t");
 			}
 		}
 
@@ -1031,7 +1031,7 @@ namespace Jalvinor.TRM
 			{
                 // For non-drive devices the device properties field is refreshed from a lookup by
                 // fixed vendor and product IDs.
-                USBClassLibrary.USBClass.GetUSBDevice((uint)0x0403, (uint)0xe968, ref USBDeviceProperties, false);
+                USBClassLibrary.USBClass.GetUSBDevice(0x0403, 0xe968, ref USBDeviceProperties, false);
             }
 		}
 
@@ -1051,7 +1051,7 @@ namespace Jalvinor.TRM
 			}
 			else
 			{
-                USBClassLibrary.USBClass.GetUSBDevice((uint)0x0403, (uint)0xe968, ref USBDeviceProperties, false);
+                USBClassLibrary.USBClass.GetUSBDevice(0x0403, 0xe968, ref USBDeviceProperties, false);
 			}
 
 		}

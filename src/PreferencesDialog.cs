@@ -176,18 +176,18 @@ namespace Jalvinor.TRM
 		{
 			// Any value starting with "t" in any case counts as true. A missing setting reads as
 			// false.
-			bool save = ((string)SettingsBase.GetItem("SaveLastWindowPosition", "false")).ToString().ToLower().StartsWith("t");
+			bool save = SettingsBase.GetItem("SaveLastWindowPosition", "false").ToLower().StartsWith("t");
 			this.chkSaveWindowPosition.Checked = save;
 
-			bool hide = ((string)SettingsBase.GetItem("HideResultsSelectors", "false")).ToString().ToLower().StartsWith("t");
+			bool hide = SettingsBase.GetItem("HideResultsSelectors", "false").ToLower().StartsWith("t");
 			this.chkHideResultsSelectors.Checked = hide;
 
-			bool unzoomed = ((string)SettingsBase.GetItem("PrintUnzoomed", "false")).ToString().ToLower().StartsWith("t");
+			bool unzoomed = SettingsBase.GetItem("PrintUnzoomed", "false").ToLower().StartsWith("t");
 			this.chkPrintUnzoomed.Checked = unzoomed;
 
 			// A value other than the three known ones leaves no button checked. OK then stores an
 			// empty string.
-			string rule = ((string)SettingsBase.GetItem("SaveNewRules", "Prompt")).ToString();
+			string rule = SettingsBase.GetItem("SaveNewRules", "Prompt");
 			this.rbSaveEditableRulesAlways.Checked = (rule == "Always");
 			this.rbSaveEditableRulesPrompt.Checked = (rule == "Prompt");
 			this.rbSaveEditableRulesNever.Checked = (rule == "Never");

@@ -23,53 +23,53 @@ namespace Jalvinor.TRM
             // BrushElement.
             this.myRadialGauge.Dial.BrushElement = mySolidFillBrushElement;
             // Set the Margin.
-            ((Gauge)this.myRadialGauge).Margin = new Margin(1, 1, 1, 1, Measure.Pixels);
+            this.myRadialGauge.Margin = new Margin(1, 1, 1, 1, Measure.Pixels);
             // Set the myAxis properties.
             this.numericAxis1.EndValue = 100;
             // Add myAxis to the Axes collection
-            ((GaugeScale)myScale).Axes.Add(this.numericAxis1);
+            myScale.Axes.Add(this.numericAxis1);
             // Set the scale properties.
             myScale.EndAngle = 405;
             // The scale sweeps 405 - 135 = 270 degrees, so each unit of the 0 to 100 axis is 2.7
             // degrees. A value of 50 sits at 135 + 135 = 270.
             myScale.StartAngle = 135;
             mySolidFillBrushElement1.Color = Color.White;
-            ((LabelAppearance)myScale.Labels).BrushElement = mySolidFillBrushElement1;
-            ((GaugeScaleLabelsAppearance)myScale.Labels).Extent = 65;
-            ((LabelAppearance)myScale.Labels).Font = new Font("Arial", 14F, FontStyle.Bold, GraphicsUnit.Pixel);
-            ((GaugeScaleLabelsAppearance)myScale.Labels).Frequency = 20;
+            myScale.Labels.BrushElement = mySolidFillBrushElement1;
+            myScale.Labels.Extent = 65;
+            myScale.Labels.Font = new Font("Arial", 14F, FontStyle.Bold, GraphicsUnit.Pixel);
+            myScale.Labels.Frequency = 20;
             // Labels every 20 units give six numbers, 0 to 100, drawn level rather than turned
             // along the arc.
             myScale.Labels.Orientation = RadialLabelOrientation.Horizontal;
             myScale.Labels.SpanMaximum = 28;
             // Create the mySolidFillBrushElementMajor.
-            mySolidFillBrushElementMajor.Color = Color.FromArgb(((int)(((byte)(189)))), ((int)(((byte)(189)))), ((int)(((byte)(189)))));
-            ((GaugeScaleTickmarkAppearance)myScale.MajorTickmarks).BrushElement = mySolidFillBrushElementMajor;
-            ((GaugeScaleTickmarkAppearance)myScale.MajorTickmarks).EndExtent = 95;
+            mySolidFillBrushElementMajor.Color = Color.FromArgb(189, 189, 189);
+            myScale.MajorTickmarks.BrushElement = mySolidFillBrushElementMajor;
+            myScale.MajorTickmarks.EndExtent = 95;
             // Major ticks every 10 units give eleven marks, from 0 to 100, reaching from extent 85
             // to 95.
             myScale.MajorTickmarks.EndWidth = 3;
-            ((GaugeScaleTickmarkAppearance)myScale.MajorTickmarks).Frequency = 10;
-            ((GaugeScaleTickmarkAppearance)myScale.MajorTickmarks).StartExtent = 85;
+            myScale.MajorTickmarks.Frequency = 10;
+            myScale.MajorTickmarks.StartExtent = 85;
             myScale.MajorTickmarks.StartWidth = 3;
             // Set the scale MinorTickmarks appearance.
             // Create the mySolidFillBrushElementMinor.
-            mySolidFillBrushElementMinor.Color = Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            ((GaugeScaleTickmarkAppearance)myScale.MinorTickmarks).BrushElement = mySolidFillBrushElementMinor;
-            ((GaugeScaleTickmarkAppearance)myScale.MinorTickmarks).EndExtent = 90;
+            mySolidFillBrushElementMinor.Color = Color.FromArgb(240, 240, 240);
+            myScale.MinorTickmarks.BrushElement = mySolidFillBrushElementMinor;
+            myScale.MinorTickmarks.EndExtent = 90;
             // Minor ticks every 2 units stop at extent 90, so they stay shorter than the major
             // ticks that share the same start of 85.
             myScale.MinorTickmarks.EndWidth = 1;
-            ((GaugeScaleTickmarkAppearance)myScale.MinorTickmarks).Frequency = 2;
-            ((GaugeScaleTickmarkAppearance)myScale.MinorTickmarks).StartExtent = 85;
+            myScale.MinorTickmarks.Frequency = 2;
+            myScale.MinorTickmarks.StartExtent = 85;
             // Create the mySolidFillBrushElementMinorStroke.
-            mySolidFillBrushElementMinorStroke.Color = Color.FromArgb(((int)(((byte)(135)))), ((int)(((byte)(135)))), ((int)(((byte)(135)))));
+            mySolidFillBrushElementMinorStroke.Color = Color.FromArgb(135, 135, 135);
             // Give the stroke element the solid-filled 
             // BrushElement.
             this.myStrokeElement.BrushElement = mySolidFillBrushElementMinorStroke;
             // Set the stroke element as the element for the MinorTickmark's 
             // StrokeElement.
-            ((GaugeScaleTickmarkAppearance)myScale.MinorTickmarks).StrokeElement = this.myStrokeElement;
+            myScale.MinorTickmarks.StrokeElement = this.myStrokeElement;
             // Set the myNeedle properties.
             myNeedle.Anchor.BrushElement = mySimpleGradientBrushElement;
             mySimpleGradientBrushElement.EndColor = Color.WhiteSmoke;
@@ -79,7 +79,7 @@ namespace Jalvinor.TRM
             // Create the mySolidFillBrushElement2.
             mySolidFillBrushElement2.Color = Color.Red;
 
-            ((GaugeMarker)myNeedle).BrushElement = mySolidFillBrushElement2;
+            myNeedle.BrushElement = mySolidFillBrushElement2;
             // Dragging only moves the needle on screen. The next Value assignment puts it back,
             // and Cancel is not affected.
             myNeedle.AllowDrag = true;
@@ -87,17 +87,17 @@ namespace Jalvinor.TRM
             myNeedle.EndWidth = 1;
             myNeedle.MidExtent = 0;
             myNeedle.MidWidth = 3;
-            ((GaugeMarker)myNeedle).Precision = ((object)(1));
+            myNeedle.Precision = 1;
             myNeedle.StartExtent = -20;
             myNeedle.StartWidth = 3;
-            ((GaugeMarker)myNeedle).Value = ((object)(95));
+            myNeedle.Value = 95;
             myNeedle.WidthMeasure = Measure.Percent;
             // Add the needle to the myMarkers collection
             myScale.Markers.Add(this.myNeedle);
             // Add the scale to the myScales collection
-            this.myRadialGauge.Scales.Add((RadialGaugeScale)this.myScale);
+            this.myRadialGauge.Scales.Add(this.myScale);
             // Add the gauge to the myGauges collection
-            this.ultraGauge1.Gauges.Add((Gauge)this.myRadialGauge);
+            this.ultraGauge1.Gauges.Add(this.myRadialGauge);
         }
 
         #endregion Constructors
@@ -129,7 +129,7 @@ namespace Jalvinor.TRM
         {
             set
             {
-                ((GaugeMarker)myNeedle).Value = value;
+                myNeedle.Value = value;
                 // Pumps pending window messages so the dial repaints and a Cancel click can reach
                 // btnCancel_Click while the caller is still busy. If the caller runs on the thread
                 // that owns this form, Cancel would otherwise only turn true after the job
