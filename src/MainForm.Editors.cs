@@ -557,11 +557,11 @@ namespace Jalvinor.TRM
       lanladorOLTSViewerButton.Height = (int)newButtonHeight;
       lanladorOTDRTraceBatchEditorButton.Height = (int)newButtonHeight;
       lanladorLastReportButton.Height = (int)newButtonHeight;
-      // The report wizard and batch editor buttons are centred first, because the outer columns
-      // are placed relative to this centre column.
+      // The report wizard and batch editor buttons are centered first, because the outer columns
+      // are placed relative to this center column.
       lanladorReportWizardButton.Left = (int)(panelWidth / 2 - newButtonWidth / 2);
       lanladorOTDRTraceBatchEditorButton.Left = (int)(panelWidth / 2 - newButtonWidth / 2);
-      // The rows are centred at one quarter and three quarters of the panel height.
+      // The rows are centered at one quarter and three quarters of the panel height.
       float newTop = (panelHeight / 4) - (newButtonHeight / 2);
       lanladorReportWizardButton.Top = (int)newTop;
       lanladorViewResultsButton.Top = (int)newTop;
@@ -570,13 +570,13 @@ namespace Jalvinor.TRM
       lanladorOLTSViewerButton.Top = (int)newTop;
       lanladorOTDRTraceBatchEditorButton.Top = (int)newTop;
       lanladorLastReportButton.Top = (int)newTop;
-      // The left column is centred in the gap between the panel's left edge and the centre
+      // The left column is centered in the gap between the panel's left edge and the center
       // button's left edge. This reads the Left value just assigned, so it must come after the
-      // centre column is placed.
+      // center column is placed.
       float midPoint = lanladorReportWizardButton.Left;
       lanladorViewResultsButton.Left = (int)(midPoint / 2 - lanladorViewResultsButton.Width / 2);
       lanladorOLTSViewerButton.Left = (int)(midPoint / 2 - lanladorViewResultsButton.Width / 2);
-      // The right column is centred in the gap between the centre button's right edge and the
+      // The right column is centered in the gap between the center button's right edge and the
       // panel's right edge.
       midPoint = MainPnl.ClientRectangle.Width - (lanladorReportWizardButton.Left + lanladorReportWizardButton.Width);
       lanladorOTDRTraceViewerButton.Left = (int)(lanladorReportWizardButton.Left + lanladorReportWizardButton.Width + (midPoint / 2 - lanladorOTDRTraceViewerButton.Width / 2));

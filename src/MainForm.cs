@@ -205,7 +205,7 @@ namespace Jalvinor.TRM
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            // Only on an explicit dispose: during finalisation the managed components may already
+            // Only on an explicit dispose: during finalization the managed components may already
             // be gone. A null check covers forms that never created the container.
             if (disposing && (components != null))
             {

@@ -1,5 +1,5 @@
 // Working replacement for the AlphaWindow splash library (outside library): a borderless,
-// centred window that shows the image until Close() is called.
+// centered window that shows the image until Close() is called.
 using System.Drawing;
 using System.Windows.Forms;
 

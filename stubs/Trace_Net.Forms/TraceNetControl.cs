@@ -518,8 +518,8 @@ namespace Trace_Net.Forms
 			// middle level of the points in that horizontal range, within the data's range.
 			double span = Span();
 			double width = span / mfHZoom;
-			double centre = CurrentEvent != null ? CurrentEvent.Position : mfCursorA;
-			double x0 = Math.Max(0, Math.Min(span - width, centre - width / 2));
+			double center = CurrentEvent != null ? CurrentEvent.Position : mfCursorA;
+			double x0 = Math.Max(0, Math.Min(span - width, center - width / 2));
 			double min = double.MaxValue, max = double.MinValue;
 			List<double> visible = new List<double>();
 			foreach (CTrace t in mGraph.Traces)
