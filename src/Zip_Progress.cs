@@ -117,7 +117,7 @@ namespace Jalvinor.TRM
         {
             mbCancel = true;
         }
-        #endregion Evenet Handlers
+        #endregion Events
 		#region Properties
 		/// <summary>Used to determine if the operation has been cancelled</summary>
         public bool Cancel
