@@ -492,10 +492,10 @@ namespace Jalvinor.TRM
 			dlg.PreviewControl.Document.Data.Tables.Clear();
 			dlg.PreviewControl.Document.Templates.Clear();
 			dlg.PreviewControl.Document.OPMReports.Clear();
-			foreach (string fi in atdEditor1.ATDEd.Reports.Keys)
+			foreach (string file in atdEditor1.ATDEd.Reports.Keys)
 			{
-				string	key = atdEditor1.ATDEd.Reports[fi].GetKey();
-				dlg.PreviewControl.Document.OPMReports.Add(key, atdEditor1.ATDEd.Reports[fi]);
+				string	key = atdEditor1.ATDEd.Reports[file].GetKey();
+				dlg.PreviewControl.Document.OPMReports.Add(key, atdEditor1.ATDEd.Reports[file]);
 			}
 			dlg.PreviewControl.Document.LoadJobs(atdEditor1.ATDEd.RulesSelectionControl.Job);
 			dlg.PreviewControl.Document.LoadTemplates(new string[]{"Detail\\OLTS (Auto-Test Mode) Expanded Certification Loss Table.xml"}, Document.CulturePath.culture);
